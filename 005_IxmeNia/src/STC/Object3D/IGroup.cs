@@ -1,0 +1,7 @@
+namespace IxmeNia.STC.Object3D
+{
+    public interface IGroup
+    {
+        TFObject[] Children { get; }
+    }
+}

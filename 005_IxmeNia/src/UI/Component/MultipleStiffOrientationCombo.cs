@@ -1,0 +1,61 @@
+using System.Windows.Forms;
+using System.ComponentModel;
+using System.Drawing;
+
+using IxmeNia.Properties;
+
+using IxmeNia.UI.Utilities;
+
+namespace IxmeNia.UI.Component
+{
+    /// <summary>
+    /// Picture-strip picker with three multiple-stiffener orientation options, keyed 0 to 2.
+    /// </summary>
+    [ToolboxItem(true), ToolboxBitmap(typeof(ComboBox))]
+    public class MultipleStiffOrientationCombo : ImageComboBoxBase
+    {
+        #region 构造&析构函数
+        public MultipleStiffOrientationCombo()
+        {
+            InitializeCombo();
+        }
+        #endregion
+
+        private void InitializeCombo()
+        {
+            // Cells are 103x93, with a border on the left, top and right, but none at the bottom.
+            SetComboDatas(Resources.cbo_multi_stiff_orientation_t1_b1_l1_r1_105x277,
+                    new Padding(1, 1, 1, 0), new Size(103, 93));
+
+            ClearItems();
+            AddItem(0, 0);
+            AddItem(1, 1);
+            AddItem(2, 2);
+            UpdateItems();
+            SelectedKey = 0;
+        }
+        
+
+        #region 控件属性
+
+        #endregion
+        #region 重写方法
+
+        #endregion
+        #region 成员函数
+        private void SetComboDatas(Image newImg, Padding newBorder, Size newItemSize)
+        {
+            m_img = newImg;
+            m_imgBorder = newBorder;
+            m_imgItemSize = newItemSize;
+            ItemHeight = m_imgItemSize.Height;
+            // Control size is the cell plus 24 by 8. For example, a 103x93 cell gives a 127x101
+            // control.
+            Size = new Size(m_imgItemSize.Width + 24, m_imgItemSize.Height + 8);
+        }
+        #endregion
+        #region 变量
+
+        #endregion
+    }
+}
