@@ -28,6 +28,7 @@ namespace IxmeNia.Geometry
             m_shapeType = Shape2DType.ESHAPE2D_TYPE_LINE;
             m_v0 = pt0;
             m_v1 = pt1;
+            m_bboxDirty = true;
         }
 
         /// <summary>

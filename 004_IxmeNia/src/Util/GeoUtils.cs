@@ -99,7 +99,7 @@ namespace IxmeNia.Util {
             t0 = v13.Cross(e2).Dot(plane_vec) / denom;
             t1 = v13.Cross(e1).Dot(plane_vec) / denom;
 
-            return false;
+            return (v1 + e1 * t0).Dist(v3 + e2 * t1) < GeoMgr.getInstance().Epsilon;
         }
 
         /// <summary>
