@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using IxmeNia.STC;
 using IxmeNia.Geometry;
 using IxmeNia.UI;
-using IxmeNia.UndoSystem;
-using IxmeNia.UserData;
 
 namespace UtilityPluginSample
 {

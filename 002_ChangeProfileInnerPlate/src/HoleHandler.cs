@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using IxmeNia.Geometry;
 using IxmeNia.STC.Object3D;
-using IxmeNia.STC.Define;
+using static IxmeNia.STC.Define;
 using IxmeNia.STC.Plugins;
 
 namespace ChangeProfileInnerPlate
@@ -96,7 +96,7 @@ namespace ChangeProfileInnerPlate
                 var cutter = m_context.TargetComp.CreatePlateCutter(
                     m_innerPlate, m_ctrlPlane.Invert().Move(gap), m_ctrlPlane.Move(m_context.Thickness + gap), clipPlanes.ToArray(), true);
                 if (cutter != null)
-                    SetChamfer(CornerCutType.Round, minorDim / 2, minorDim / 2, cutter);
+                    SetChamfer(CornerCutType.ROUND, minorDim / 2, minorDim / 2, cutter);
             }
             int numberGroutBoltHoles = m_paramsHandler.GetIntValue(ParamNames.PARAM_GROUT_USE_BOLT_HOLE);
             // A bolt hole is made only when this setting is 0, independent of the slot cut above.

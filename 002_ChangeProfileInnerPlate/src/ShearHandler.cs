@@ -1,5 +1,5 @@
 using IxmeNia.Geometry;
-using IxmeNia.STC.Define;
+using static IxmeNia.STC.Define;
 using IxmeNia.STC.Object3D;
 using IxmeNia.STC.Plugins;
 using System;
@@ -239,7 +239,7 @@ namespace ChangeProfileInnerPlate
             }
             boltGroup.WorkAxis = param.workAxis;
             boltGroup.Rotation = 0;
-            boltGroup.RotationSide = ObjectSide.OS_CENTER;
+            boltGroup.RotationSide = ObjectSide.MIDDLE;
             boltGroup.BoltStandard = param.standard;
             boltGroup.StudLength = param.length;
             boltGroup.BoltSize = param.diameter;

@@ -1,5 +1,5 @@
 using IxmeNia.Geometry;
-using IxmeNia.STC.Define;
+using static IxmeNia.STC.Define;
 using IxmeNia.STC.Object3D;
 using IxmeNia.STC.Plugins;
 
@@ -25,8 +25,8 @@ namespace ChangeProfileInnerPlate
             }
             beam.WorkAxis = param.workAxis;
             beam.Rotation = 0;
-            beam.RotationSide = ObjectSide.OS_POINT0;
-            beam.VertOffsetSide = ObjectSide.OS_POINT0;
+            beam.RotationSide = ObjectSide.TOP;
+            beam.VertOffsetSide = ObjectSide.TOP;
             beam.Class = param.level;
             beam.UserAttributes.UserProp1 = param.userProp1;
             beam.UserAttributes.MakerName = param.makerName;
@@ -49,8 +49,8 @@ namespace ChangeProfileInnerPlate
             }
             cutter.WorkAxis = param.workAxis;
             cutter.Rotation = 0;
-            cutter.RotationSide = ObjectSide.OS_POINT0;
-            cutter.VertOffsetSide = ObjectSide.OS_POINT0;
+            cutter.RotationSide = ObjectSide.TOP;
+            cutter.VertOffsetSide = ObjectSide.TOP;
             cutter.Refresh();
         }
 
@@ -111,14 +111,14 @@ namespace ChangeProfileInnerPlate
             var y = sub.WorldMatrix.Y;
             var z = sub.WorldMatrix.Z;
 
-            var weld = comp.GetOrCreateAutoWeld(usage, main, sub, SpaceAxis.AXIS_X);
+            var weld = comp.GetOrCreateAutoWeld(usage, main, sub, SpaceAxis.POSITIVE_X);
             if (weld == null)
             {
                 return;
             }
 
             weld.WorkAxis = new Mat43(x, y, z, p0);
-            weld.AutoWeldPosition = SpaceAxis.AXIS_X;
+            weld.AutoWeldPosition = SpaceAxis.POSITIVE_X;
             weld.GrooveAngleDown = 0;
             weld.GrooveAngleUp = 0;
             weld.SizeUp = 0.8;

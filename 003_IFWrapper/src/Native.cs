@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using IxmeNia.STC;
 
 namespace IFWrapper
 {
@@ -919,5 +920,106 @@ namespace IFWrapper
         public unsafe static string compEditCfgPath() { return Define.PWS(WrapperInterface.compEditCfgPath()); }
         public unsafe static string compEditCfgOrgPath() { return Define.PWS(WrapperInterface.compEditCfgOrgPath()); }
         public unsafe static void clearCompEditVars() { WrapperInterface.clearCompEditVars(); }
+        public static long createObject(long sceneId, IxmeNia.STC.Define.ObjectType type, IxmeNia.Util.DObject args) { return WrapperInterface.createObject(sceneId, type, args); }
+        public static long[] sceneObjIds(long sceneId) { return WrapperInterface.sceneObjIds(sceneId); }
+        public static long[] sceneObjIds(long sceneId, IxmeNia.STC.Define.ObjectType type) { return WrapperInterface.sceneObjIds(sceneId, type); }
+        public static long[] curObjIds(long sceneId) { return WrapperInterface.curObjIds(sceneId); }
+        public static bool deleteObjs(long[] ids) { return WrapperInterface.deleteObjs(ids); }
+        public static System.Collections.Generic.Dictionary<long, long> copyObjs(long[] ids, IxmeNia.Geometry.Mat43 tf, long[] excludeIds, bool bCloneRefs, bool bRepairRef, bool bOccTest, bool bBoltDistTest, bool bViewClipBoxTest) { return WrapperInterface.copyObjs(ids, tf, excludeIds, bCloneRefs, bRepairRef, bOccTest, bBoltDistTest, bViewClipBoxTest); }
+        public static System.Collections.Generic.Dictionary<long, long> copyCurObjs(IxmeNia.Geometry.Mat43 tf, long[] excludeIds, bool bCloneRefs, bool bRepairRef, bool bOccTest, bool bBoltDistTest, bool bViewClipBoxTest) { return WrapperInterface.copyCurObjs(tf, excludeIds, bCloneRefs, bRepairRef, bOccTest, bBoltDistTest, bViewClipBoxTest); }
+        public static IxmeNia.Geometry.Mat43 workAxis(long sceneId) { return WrapperInterface.workAxis(sceneId); }
+        public static void setWorkAxis(long sceneId, IxmeNia.Geometry.Mat43 m) { WrapperInterface.setWorkAxis(sceneId, m); }
+        public static long[] objChildIds(long sceneId, long objId) { return WrapperInterface.objChildIds(sceneId, objId); }
+        public static IxmeNia.Geometry.Mat43 objMatrixLocal(long sceneId, long objId) { return WrapperInterface.objMatrixLocal(sceneId, objId); }
+        public static IxmeNia.Geometry.Mat43 objMatrixObjW(long sceneId, long objId) { return WrapperInterface.objMatrixObjW(sceneId, objId); }
+        public static IxmeNia.Geometry.Mat43 objMatrixParent(long sceneId, long objId) { return WrapperInterface.objMatrixParent(sceneId, objId); }
+        public static IxmeNia.Geometry.Mat43 objMatrixWorld(long sceneId, long objId) { return WrapperInterface.objMatrixWorld(sceneId, objId); }
+        public static IxmeNia.Util.DObject objWorkPropsWithCtrlPoints(long objId, IxmeNia.Geometry.Mat43 workAxis) { return WrapperInterface.objWorkPropsWithCtrlPoints(objId, workAxis); }
+        public static IxmeNia.Util.DObject objUserProps(long objId) { return WrapperInterface.objUserProps(objId); }
+        public static IxmeNia.Util.DObject partUserProps(long objId) { return WrapperInterface.partUserProps(objId); }
+        public static void modifyObjectByPlugin(long objId, IxmeNia.Util.DObject props) { WrapperInterface.modifyObjectByPlugin(objId, props); }
+        public static void reassembleScene(long sceneId) { WrapperInterface.reassembleScene(sceneId); }
+        public static long createCompConnection(Guid compGuid, IxmeNia.Util.DObject props) { return WrapperInterface.createCompConnection(compGuid, props); }
+        public static long createCompDetail(Guid compGuid, IxmeNia.Util.DObject props) { return WrapperInterface.createCompDetail(compGuid, props); }
+        public static long createCompCustom(Guid compGuid, IxmeNia.Util.DObject props) { return WrapperInterface.createCompCustom(compGuid, props); }
+        public static void initCompDetail(long compId, IxmeNia.Util.DObject args) { WrapperInterface.initCompDetail(compId, args); }
+        public static void invokeComponentCreated(long compId, IxmeNia.Util.DObject fieldProps) { WrapperInterface.invokeComponentCreated(compId, fieldProps); }
+        public static string genCompDefTempChildUsage(long compId, string fnName) { return WrapperInterface.genCompDefTempChildUsage(compId, fnName); }
+        public static object compVar(long compId, string varName) { return WrapperInterface.compVar(compId, varName); }
+        public static IxmeNia.Util.DObject compPrefs() { return WrapperInterface.compPrefs(); }
+        public static IxmeNia.Util.DObject options() { return WrapperInterface.options(); }
+        public static object options(string key) { return WrapperInterface.options(key); }
+        public static string compCfgType(Guid compGuid) { return WrapperInterface.compCfgType(compGuid); }
+        public static string compCfgGroup(Guid compGuid) { return WrapperInterface.compCfgGroup(compGuid); }
+        public static string compCfgName(Guid compGuid) { return WrapperInterface.compCfgName(compGuid); }
+        public static int compCfgNumber(Guid compGuid) { return WrapperInterface.compCfgNumber(compGuid); }
+        public static string compCfgKeyword(Guid compGuid) { return WrapperInterface.compCfgKeyword(compGuid); }
+        public static string compCfgDesc(Guid compGuid) { return WrapperInterface.compCfgDesc(compGuid); }
+        public static string compCfgShortDesc(Guid compGuid) { return WrapperInterface.compCfgShortDesc(compGuid); }
+        public static string compCfgPath(Guid compGuid) { return WrapperInterface.compCfgPath(compGuid); }
+        public static void setCurCompCfg(Guid compGuid) { WrapperInterface.setCurCompCfg(compGuid); }
+        public static IxmeNia.Util.DObject getCommonCfg(string type, string name) { return WrapperInterface.getCommonCfg(type, name); }
+        public static IxmeNia.Util.DObject getGlobalCommonCfg(string type, string name) { return WrapperInterface.getGlobalCommonCfg(type, name); }
+        public static void setCommonCfg(string type, string name, IxmeNia.Util.DObject data, bool b1, bool b2) { WrapperInterface.setCommonCfg(type, name, data, b1, b2); }
+        public static void setGlobalCommonCfg(string type, string name, IxmeNia.Util.DObject data, bool b1, bool b2) { WrapperInterface.setGlobalCommonCfg(type, name, data, b1, b2); }
+        public static string[] getCommonCfgsByType(string type, bool b) { return WrapperInterface.getCommonCfgsByType(type, b); }
+        public static string[] getGlobalCommonCfgsByType(string type, bool b) { return WrapperInterface.getGlobalCommonCfgsByType(type, b); }
+        public static void invokeSceneListeners(long sceneId, IxmeNia.STC.Define.Message msg, IxmeNia.Util.DObject args) { WrapperInterface.invokeSceneListeners(sceneId, msg, args); }
+        public static bool saveDocumentProxy(string path, IxmeNia.Util.DObject documentProps) { return WrapperInterface.saveDocumentProxy(path, documentProps); }
+        public static void activateControllerPluginProxy(string ctrlName, int temporality, int uiLayer) { WrapperInterface.activateControllerPluginProxy(ctrlName, temporality, uiLayer); }
+        public static long[] ctrlPickObjs(string ctrlName, bool ctrl, bool alt, bool shift, bool b1, bool b2, long[] excludeIds, bool b3) { return WrapperInterface.ctrlPickObjs(ctrlName, ctrl, alt, shift, b1, b2, excludeIds, b3); }
+        public static IxmeNia.Geometry.Plane getBoundPlane(long objId, IxmeNia.STC.Define.ObjectSide side) { return WrapperInterface.getBoundPlane(objId, side); }
+        public static IxmeNia.Geometry.Plane pickPartPlane(long objId, IxmeNia.Geometry.Vec3 refOrigin, IxmeNia.Geometry.Vec3 refNormal) { return WrapperInterface.pickPartPlane(objId, refOrigin, refNormal); }
+        public static IxmeNia.Geometry.Plane pickPartNearPlane(long objId, IxmeNia.Geometry.Vec3 refOrigin, IxmeNia.Geometry.Vec3 refNormal) { return WrapperInterface.pickPartNearPlane(objId, refOrigin, refNormal); }
+        public static IxmeNia.Geometry.Plane pickPartFarPlane(long objId, IxmeNia.Geometry.Vec3 refOrigin, IxmeNia.Geometry.Vec3 refNormal) { return WrapperInterface.pickPartFarPlane(objId, refOrigin, refNormal); }
+        public static IxmeNia.Geometry.Plane[] pickPartPlaneBySideFlags(long objId, uint flagsAnd, uint flagsOr, uint flagsNot) { return WrapperInterface.pickPartPlaneBySideFlags(objId, flagsAnd, flagsOr, flagsNot); }
+        public static long[] getPartBoltGroups(long objId) { return WrapperInterface.getPartBoltGroups(objId); }
+        public static long[] getPartWelds(long objId) { return WrapperInterface.getPartWelds(objId); }
+        public static long[] getPartCutters(long objId) { return WrapperInterface.getPartCutters(objId); }
+        public static IxmeNia.Geometry.Vec3 getPartCentroid(long objId) { return WrapperInterface.getPartCentroid(objId); }
+        public static IxmeNia.Geometry.Plane getCutPlane(long objId) { return WrapperInterface.getCutPlane(objId); }
+        public static IxmeNia.Geometry.Plane getCutPlaneW(long objId) { return WrapperInterface.getCutPlaneW(objId); }
+        public static void setCutPlane(long objId, IxmeNia.Geometry.Plane pl) { WrapperInterface.setCutPlane(objId, pl); }
+        public static void setCutPlaneW(long objId, IxmeNia.Geometry.Plane pl) { WrapperInterface.setCutPlaneW(objId, pl); }
+        public static bool splitBoltsByDepthProbe(long objId, out long[] newIds) { return WrapperInterface.splitBoltsByDepthProbe(objId, out newIds); }
+        public static double getProfileShapeX(string profileName) { return WrapperInterface.getProfileShapeX(profileName); }
+        public static double getProfileShapeY(string profileName) { return WrapperInterface.getProfileShapeY(profileName); }
+        public static double getProfileShapeTop(string profileName) { return WrapperInterface.getProfileShapeTop(profileName); }
+        public static double getProfileShapeRight(string profileName) { return WrapperInterface.getProfileShapeRight(profileName); }
+        public static double getProfileShapeWidth(string profileName) { return WrapperInterface.getProfileShapeWidth(profileName); }
+        public static double getProfileShapeHeight(string profileName) { return WrapperInterface.getProfileShapeHeight(profileName); }
+        public static double getProfileFlangeWidth1(string profileName) { return WrapperInterface.getProfileFlangeWidth1(profileName); }
+        public static double getProfileFlangeWidth2(string profileName) { return WrapperInterface.getProfileFlangeWidth2(profileName); }
+        public static double getProfileFlangeThickness1(string profileName) { return WrapperInterface.getProfileFlangeThickness1(profileName); }
+        public static double getProfileFlangeThickness2(string profileName) { return WrapperInterface.getProfileFlangeThickness2(profileName); }
+        public static double getProfileWebThickness(string profileName) { return WrapperInterface.getProfileWebThickness(profileName); }
+        public static double getProfileHeightHead(string profileName) { return WrapperInterface.getProfileHeightHead(profileName); }
+        public static double getProfileHeightTail(string profileName) { return WrapperInterface.getProfileHeightTail(profileName); }
+        public static double getProfileRoundingRadius1(string profileName) { return WrapperInterface.getProfileRoundingRadius1(profileName); }
+        public static double getProfileRoundingRadius2(string profileName) { return WrapperInterface.getProfileRoundingRadius2(profileName); }
+        public static double getProfileFlangeSlopeRatio1(string profileName) { return WrapperInterface.getProfileFlangeSlopeRatio1(profileName); }
+        public static double getProfileFlangeSlopeRatio2(string profileName) { return WrapperInterface.getProfileFlangeSlopeRatio2(profileName); }
+        public static string profileKey(string name) { return WrapperInterface.profileKey(name); }
+        public static string profileType(string name) { return WrapperInterface.profileType(name); }
+        public static IxmeNia.Util.DObject queryProfileProps(string name) { return WrapperInterface.queryProfileProps(name); }
+        public static string[] queryProfilePropsLayout(string type, string subType) { return WrapperInterface.queryProfilePropsLayout(type, subType); }
+        public static object materialProp(string mtrl, string key) { return WrapperInterface.materialProp(mtrl, key); }
+        public static string[] queryMaterialBaseInfos() { return WrapperInterface.queryMaterialBaseInfos(); }
+        public static double[] queryBoltSizesByAssembly(string ass) { return WrapperInterface.queryBoltSizesByAssembly(ass); }
+        public static string[] queryBoltAssemblies() { return WrapperInterface.queryBoltAssemblies(); }
+        public static double[] queryBoltLengthsByAssembly(string ass, double size) { return WrapperInterface.queryBoltLengthsByAssembly(ass, size); }
+        public static uint getClassColor(int level) { return WrapperInterface.getClassColor(level); }
+        public static int findSimilarClass(uint color) { return WrapperInterface.findSimilarClass(color); }
+        public static string getDrawingMark(long drId) { return WrapperInterface.getDrawingMark(drId); }
+        public static string getDrawingNumber(long drId) { return WrapperInterface.getDrawingNumber(drId); }
+        public static string getDrawingName(long drId) { return WrapperInterface.getDrawingName(drId); }
+        public static string getDrawingTitle1(long drId) { return WrapperInterface.getDrawingTitle1(drId); }
+        public static string getDrawingTitle2(long drId) { return WrapperInterface.getDrawingTitle2(drId); }
+        public static string getDrawingTitle3(long drId) { return WrapperInterface.getDrawingTitle3(drId); }
+        public static IxmeNia.Geometry.Vec2 getDrawingSize(long drId) { return WrapperInterface.getDrawingSize(drId); }
+        public static bool exportPDFDrawing(long drId, string path, IxmeNia.Util.DObject settings) { return WrapperInterface.exportPDFDrawing(drId, path, settings); }
+        public static bool exportCADDrawing(long drId, string path, IxmeNia.Util.DObject settings) { return WrapperInterface.exportCADDrawing(drId, path, settings); }
+        public static bool exportIFCObjects(long[] ids, string path, IxmeNia.Util.DObject settings, string opt) { return WrapperInterface.exportIFCObjects(ids, path, settings, opt); }
+        public static bool exportIFCScene(long sceneId, string path, IxmeNia.Util.DObject settings, string opt) { return WrapperInterface.exportIFCScene(sceneId, path, settings, opt); }
     }
 }

@@ -262,8 +262,7 @@ namespace IxmeNia.STC
             var args = new DObject{
                 { "ctrl_points", ctrlPoints },
                 { "thickness", thickness },
-                { "offset_h_base", side },
-                { "offset_h", 0.0 },
+                { "work_transform", new DObject { { "offset_h_base", side }, { "offset_h", 0.0 } } },
                 { "mat_obj", this.GlobalTransform }
             };
             var id = IFWrapper.Native.createObject(m_id, Define.ObjectType.SteelPlate, args);
@@ -276,8 +275,7 @@ namespace IxmeNia.STC
             var args = new DObject{
                 { "ctrl_points", ctrlPoints },
                 { "thickness", thickness },
-                { "offset_h_base", side },
-                { "offset_h", 0.0 },
+                { "work_transform", new DObject { { "offset_h_base", side }, { "offset_h", 0.0 } } },
                 { "mat_obj", this.GlobalTransform }
             };
             if (id >= 0L)

@@ -177,13 +177,13 @@ namespace IxmeNia.STC
         /// </summary>
         public Define.ObjectSide DrawingMainViewSide
         {
-            get { return (Define.ObjectSide)_getPropSByte("usrdata_user_state", (int)Define.ObjectSide.None, true); }
-            set { m_tmpProps["usrdata_user_state"] = (sbyte)value; }
+            get { return (Define.ObjectSide)_getPropSByte("usrdata_dr_main_view_side", (int)Define.ObjectSide.NONE, true); }
+            set { m_tmpProps["usrdata_dr_main_view_side"] = (sbyte)value; }
         }
 
         public Define.ObjectSide TopSide
         {
-            get { return (Define.ObjectSide)_getPropSByte("usrdata_side_top", (int)Define.ObjectSide.None, true); }
+            get { return (Define.ObjectSide)_getPropSByte("usrdata_side_top", (int)Define.ObjectSide.NONE, true); }
             set { m_tmpProps["usrdata_side_top"] = (sbyte)value; }
         }
 
@@ -196,7 +196,7 @@ namespace IxmeNia.STC
         public string ProductDescription
         {
             get { return _getPropString("usrdata_product_desc", "", true); }
-            set { m_tmpProps["product_desc"] = value; }
+            set { m_tmpProps["usrdata_product_desc"] = value; }
         }
 
         public double ProductWeight

@@ -13,7 +13,7 @@ namespace IxmeNia.STC.Object3D
         /// </summary>
         public virtual Define.ObjectType CtrlPointType
         {
-            get { return Define.ObjectType.CTRL_POINT_CHAMFER; }
+            get { return Define.ObjectType.CtrlPointChamfer; }
         }
 
         public Define.CornerCutType CutType

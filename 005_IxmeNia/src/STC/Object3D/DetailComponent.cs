@@ -72,15 +72,12 @@ namespace IxmeNia.STC.Object3D
                 _props.Add("comp_rot_angly", RotationY);
                 _props.Add("comp_offset_x", OffsetX);
                 _props.Add("comp_offset_y", OffsetY);
-                // The getter emits keys "detail_type" and "pos_side", while the setter matches
-                // "comp_detail_type" and "comp_pos_side"; feeding this map back into the setter
-                // leaves those two fields unchanged.
                 _props.Add("comp_replace", CompReplace);
                 _props.Add("comp_lock", Locked);
                 _props.Add("comp_class", CompClass);
                 _props.Add("comp_code", CompCode);
-                _props.Add("detail_type", DetailType);
-                _props.Add("pos_side", PositionSide);
+                _props.Add("comp_detail_type", DetailType);
+                _props.Add("comp_pos_side", PositionSide);
                 _props.Add("run_order", RunOrder);
                 return _props;
             }

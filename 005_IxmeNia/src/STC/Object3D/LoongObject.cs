@@ -840,13 +840,12 @@ namespace IxmeNia.STC.Object3D
         {
             get
             {
-                // Read from the nested "work_transform" object; 0 is returned when it or the key
-                // is absent.
-                return (Define.SpaceAxis)_getPropDObject("work_transform", IxmeNia.Util.DObject.EMPTY, true).GetSByte("weld_position", 0);
+                // 0 is returned when the key is absent.
+                return (Define.SpaceAxis)_getPropSByte("weld_position", 0, true);
             }
             set
             {
-                (m_tmpProps.GetOrCreate("work_transform"))["weld_position"] = (sbyte)value;
+                m_tmpProps["weld_position"] = (sbyte)value;
             }
         }
 

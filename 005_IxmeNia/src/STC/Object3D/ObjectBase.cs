@@ -1,6 +1,7 @@
 using IFWrapper;
 using IxmeNia.STC;
 using IxmeNia.Util;
+using IxmeNia.Geometry;
 
 namespace IxmeNia.STC.Object3D
 {
@@ -22,8 +23,8 @@ namespace IxmeNia.STC.Object3D
 
         public Define.ObjectType Type
         {
-            // Type comes from the synced "obj_type" field, defaulting to OBJECT.
-            get { return (Define.ObjectType)_getPropShort("obj_type", (short)Define.ObjectType.OBJECT, true); }
+            // Type comes from the synced "obj_type" field, defaulting to None.
+            get { return (Define.ObjectType)_getPropShort("obj_type", (short)Define.ObjectType.None, true); }
         }
 
         public bool Disposed

@@ -76,7 +76,7 @@ namespace IxmeNia.STC.Object3D
                 {
                     // The profile is looked up by its stored name; an empty name is passed on to
                     // the profile manager unchanged.
-                    m_profile = ConfigMgr.ProfileMgr.GetProfile(ProfileName);
+                    m_profile = STC.ConfigMgr.ProfileMgr.GetProfile(ProfileName);
                     m_prfDirty = false;
                 }
                 return m_profile;

@@ -16,7 +16,8 @@ namespace IxmeNia.STC.Plugins
             SQUARE_TO_MAIN,
             SQUARE_TO_SECONDARY,
             HIBIRD,
-            BOTH_SQUARE_TO_SECONDARY
+            BOTH_SQUARE_TO_SECONDARY,
+            DIRECTION_TO_MAIN
         }
 
         public enum FlangeCutShape

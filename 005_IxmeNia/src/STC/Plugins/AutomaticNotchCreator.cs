@@ -87,10 +87,10 @@ namespace IxmeNia.STC.Plugins
             Plane subAlignPlane)
         {
             // Nothing is cut without an owning component, since it is the component that creates
-            // the cutters. NO_CUT stops here before any geometry work.
+            // the cutters. NONE stops here before any geometry work.
             if (null == BelongingComponent ||
                 null == subAlignPlane ||
-                AutomaticNotch.Shape.NO_CUT == NotchSettings.NotchShape)
+                AutomaticNotch.Shape.NONE == NotchSettings.NotchShape)
                 return;
             if (null == mainPart || null == subPart)
                 return;
@@ -127,7 +127,7 @@ namespace IxmeNia.STC.Plugins
             double t = 0;
             for (int i = 0; i < subSideLines.Count; i++)
             {
-                if (subAlignPlane.IntersectRay(subSideLines[i].V0, subSideLines[i].Dir, ref t))
+                if (subAlignPlane.IntersectRay(subSideLines[i].V0, subSideLines[i].Dir, out t))
                 {
                     Vec3 interPoint = subSideLines[i].Sample(t);
                     double distance = notchContext.MainNearBound.SignedDist(interPoint);
@@ -230,7 +230,7 @@ namespace IxmeNia.STC.Plugins
                             for (int j = 0; j < lines.Count; j++)
                             {
                                 double tt = double.MaxValue;
-                                if (notchContext.MainJointPlane.IntersectRay(lines[j].V0, lines[j].Dir, ref tt))
+                                if (notchContext.MainJointPlane.IntersectRay(lines[j].V0, lines[j].Dir, out tt))
                                 {
                                     double signedDistance = notchContext.SubNearBound.SignedDist(lines[j].Sample(tt));
                                     maxSignedDistance = Math.Max(maxSignedDistance, signedDistance);
@@ -364,7 +364,7 @@ namespace IxmeNia.STC.Plugins
                                 {
                                     case Define.CornerCutType.NONE:
                                         break;
-                                    case Define.CornerCutType.LINE:
+                                    case Define.CornerCutType.CltLine:
                                     case Define.CornerCutType.ARC:
                                         ccp.CutType = NotchSettings.NotchChamfer;
                                         ccp.CutX = NotchSettings.NotchChamferRadius;
@@ -585,7 +585,7 @@ namespace IxmeNia.STC.Plugins
                                 {
                                     case Define.CornerCutType.NONE:
                                         break;
-                                    case Define.CornerCutType.LINE:
+                                    case Define.CornerCutType.CltLine:
                                     case Define.CornerCutType.ARC:
                                         ccp.CutType = NotchSettings.NotchChamfer;
                                         ccp.CutX = NotchSettings.NotchChamferRadius;

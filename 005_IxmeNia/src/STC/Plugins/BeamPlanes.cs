@@ -274,10 +274,10 @@ namespace IxmeNia.STC.Plugins
                 return;
             }
 
-            this.FrontBound = srcPart.GetBoundPlane(Define.ObjectSide.SIDE_FRONT);
-            this.BackBound = srcPart.GetBoundPlane(Define.ObjectSide.SIDE_BACK);
-            this.TopBound = srcPart.GetBoundPlane(Define.ObjectSide.SIDE_TOP);
-            this.BottomBound = srcPart.GetBoundPlane(Define.ObjectSide.SIDE_BOTTOM);
+            this.FrontBound = srcPart.GetBoundPlane(Define.ObjectSide.FRONT);
+            this.BackBound = srcPart.GetBoundPlane(Define.ObjectSide.BACK);
+            this.TopBound = srcPart.GetBoundPlane(Define.ObjectSide.TOP);
+            this.BottomBound = srcPart.GetBoundPlane(Define.ObjectSide.BOTTOM);
         }
 
         private IxmeNia.Geometry.Plane m_frontBound;

@@ -131,9 +131,9 @@ namespace IxmeNia.STC.Proxy {
             switch(objType) {
                 case Define.ObjectType.CtrlPoint:
                 return new CtrlPointProxyImpl(this, id);
-                case Define.ObjectType.ChamferCtrlPoint:
+                case Define.ObjectType.CtrlPointChamfer:
                 return new ChamferCtrlPointProxyImpl(this, id);
-                case Define.ObjectType.ElevationCtrlPoint:
+                case Define.ObjectType.CtrlPointElevation:
                 return new ElevationCtrlPointProxyImpl(this, id);
                 default:
                 break;
@@ -159,22 +159,22 @@ namespace IxmeNia.STC.Proxy {
                 case Define.ObjectType.SteelPolyBeam:
                 return new SteelPolyBeamProxyImpl(this, id);
 
-                case Define.ObjectType.CPConcreteBeam:
+                case Define.ObjectType.ConcreteBeam:
                 return new ConcreteBeamProxyImpl(this, id);
-                case Define.ObjectType.CPConcreteSlab:
+                case Define.ObjectType.ConcreteSlab:
                 return new ConcreteSlabProxyImpl(this, id);
-                case Define.ObjectType.CPConcretePadFoot:
+                case Define.ObjectType.ConcretePadFoot:
                 return new ConcretePadFootProxyImpl(this, id);
-                case Define.ObjectType.CPConcreteStripBeam:
+                case Define.ObjectType.ConcreteStripBeam:
                 return new ConcreteStripBeamProxyImpl(this, id);
-                case Define.ObjectType.CPConcretePanel:
+                case Define.ObjectType.ConcretePanel:
                 return new ConcretePanelProxyImpl(this, id);
 
-                case Define.ObjectType.SpecialAuxPoint: // 特殊附属元素
+                case Define.ObjectType.AuxiliaryPoint: // 特殊附属元素
                 return new AuxiliaryPointProxyImpl(this, id);
-                case Define.ObjectType.SpecialAuxLine: // 特殊附属元素
+                case Define.ObjectType.AuxiliaryLine: // 特殊附属元素
                 return new AuxiliaryLineProxyImpl(this, id);
-                case Define.ObjectType.SpecialAuxQuad: // 特殊附属元素
+                case Define.ObjectType.AuxiliaryQuad: // 特殊附属元素
                 return new AuxiliaryQuadProxyImpl(this, id);
 
                 case Define.ObjectType.Assembly:

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using IxmeNia.STC.Define;
+using static IxmeNia.STC.Define;
 
 using IxmeNia.Properties;
 
@@ -29,7 +29,7 @@ namespace IxmeNia.UI.Component
         /// </summary>
         private void InitializeCombo()
         {
-            m_defaultChamferType = CornerCutType.CltNone;
+            m_defaultChamferType = CornerCutType.NONE;
             m_chamferPosition    = CornerPosition.CrnPtTopLeft;
             SelectTopLeftNone();
             // Selection is reset to key 0 because the item list was just rebuilt.
@@ -41,7 +41,7 @@ namespace IxmeNia.UI.Component
         /// Any cut type other than CltLine falls back to the "none" strips, so setting this always
         /// reloads the strip and resets the selection.
         /// </summary>
-        [DefaultValue(CornerCutType.CltNone)]
+        [DefaultValue(CornerCutType.NONE)]
         public CornerCutType DefaultChamferType
         {
             get { return m_defaultChamferType; }

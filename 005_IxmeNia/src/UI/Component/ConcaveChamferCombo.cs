@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using IxmeNia.STC.Define;
+using static IxmeNia.STC.Define;
 
 using IxmeNia.Properties;
 
@@ -37,7 +37,7 @@ namespace IxmeNia.UI.Component
 
         #region 控件属性
         /// <summary>
-        /// Unlike ChamferCombo, a cut type other than CltLine or CltRound keeps the current strip
+        /// Unlike ChamferCombo, a cut type other than CltLine or ROUND keeps the current strip
         /// and items unchanged.
         /// </summary>
         public CornerCutType DefaultChamferType
@@ -86,7 +86,7 @@ namespace IxmeNia.UI.Component
                         break;
                 }
             }
-            else if (m_defaultChamferType == CornerCutType.CltRound)
+            else if (m_defaultChamferType == CornerCutType.ROUND)
             {
                 switch (m_chamferPosition)
                 {

@@ -10,19 +10,19 @@ namespace IxmeNia.UI.Component
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 
-		protected IxmeNia.UI.Component.IntInput tb_compClass;
-		protected IxmeNia.UI.Component.DoubleInput tb_compRotAnglY;
-		protected IxmeNia.UI.Component.DoubleInput tb_compRotAnglX;
-		protected IxmeNia.UI.Component.LineShape sep;
-		protected IxmeNia.UI.Component.TextInput tb_compCode;
-		protected IxmeNia.UI.Component.CheckBox act_compRotAnglY;
-		protected IxmeNia.UI.Component.CheckBox chb_lock;
-		protected IxmeNia.UI.Component.CheckBox act_compRotAnglX;
-		protected IxmeNia.UI.Component.CheckBox act_compUpDir;
-		protected IxmeNia.UI.Component.CheckBox act_compCode;
-		protected IxmeNia.UI.Component.CheckBox act_compClass;
-		protected IxmeNia.UI.Component.CheckBox act_lock;
-		protected IxmeNia.UI.Component.KeyValueComboBox cbo_compUpDir;
+		protected IxmeNia.UI.IntInput tb_compClass;
+		protected IxmeNia.UI.DoubleInput tb_compRotAnglY;
+		protected IxmeNia.UI.DoubleInput tb_compRotAnglX;
+		protected IxmeNia.UI.LineShape sep;
+		protected IxmeNia.UI.TextInput tb_compCode;
+		protected IxmeNia.UI.CheckBox act_compRotAnglY;
+		protected IxmeNia.UI.CheckBox chb_lock;
+		protected IxmeNia.UI.CheckBox act_compRotAnglX;
+		protected IxmeNia.UI.CheckBox act_compUpDir;
+		protected IxmeNia.UI.CheckBox act_compCode;
+		protected IxmeNia.UI.CheckBox act_compClass;
+		protected IxmeNia.UI.CheckBox act_lock;
+		protected IxmeNia.UI.KeyValueComboBox cbo_compUpDir;
 		protected LineShape lineShape1;
 		protected CheckBox chb_compReplace;
 
@@ -47,21 +47,21 @@ namespace IxmeNia.UI.Component
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.tb_compClass = new IxmeNia.UI.Component.IntInput();
-			this.tb_compRotAnglY = new IxmeNia.UI.Component.DoubleInput();
-			this.tb_compRotAnglX = new IxmeNia.UI.Component.DoubleInput();
-			this.sep = new IxmeNia.UI.Component.LineShape();
-			this.tb_compCode = new IxmeNia.UI.Component.TextInput();
-			this.act_compRotAnglY = new IxmeNia.UI.Component.CheckBox();
-			this.chb_lock = new IxmeNia.UI.Component.CheckBox();
-			this.act_compRotAnglX = new IxmeNia.UI.Component.CheckBox();
-			this.act_compUpDir = new IxmeNia.UI.Component.CheckBox();
-			this.act_compCode = new IxmeNia.UI.Component.CheckBox();
-			this.act_compClass = new IxmeNia.UI.Component.CheckBox();
-			this.act_lock = new IxmeNia.UI.Component.CheckBox();
-			this.cbo_compUpDir = new IxmeNia.UI.Component.KeyValueComboBox();
-			this.lineShape1 = new IxmeNia.UI.Component.LineShape();
-			this.chb_compReplace = new IxmeNia.UI.Component.CheckBox();
+			this.tb_compClass = new IxmeNia.UI.IntInput();
+			this.tb_compRotAnglY = new IxmeNia.UI.DoubleInput();
+			this.tb_compRotAnglX = new IxmeNia.UI.DoubleInput();
+			this.sep = new IxmeNia.UI.LineShape();
+			this.tb_compCode = new IxmeNia.UI.TextInput();
+			this.act_compRotAnglY = new IxmeNia.UI.CheckBox();
+			this.chb_lock = new IxmeNia.UI.CheckBox();
+			this.act_compRotAnglX = new IxmeNia.UI.CheckBox();
+			this.act_compUpDir = new IxmeNia.UI.CheckBox();
+			this.act_compCode = new IxmeNia.UI.CheckBox();
+			this.act_compClass = new IxmeNia.UI.CheckBox();
+			this.act_lock = new IxmeNia.UI.CheckBox();
+			this.cbo_compUpDir = new IxmeNia.UI.KeyValueComboBox();
+			this.lineShape1 = new IxmeNia.UI.LineShape();
+			this.chb_compReplace = new IxmeNia.UI.CheckBox();
 			this.SuspendLayout();
 			// 
 			// tb_compClass

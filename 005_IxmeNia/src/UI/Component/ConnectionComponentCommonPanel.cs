@@ -15,13 +15,13 @@ namespace IxmeNia.UI.Component
 			// Clear first so the list holds exactly these seven axes in this order; UpdateItems
 			// commits them.
 			cbo_compUpDir.ClearItems();
-			cbo_compUpDir.AddItem(Define.SpaceAxis.Auto, "自动");
-			cbo_compUpDir.AddItem(Define.SpaceAxis.X, Lang.Local(Define.ToStr(Define.SpaceAxis.X), "enum"));
-			cbo_compUpDir.AddItem(Define.SpaceAxis.Y, Lang.Local(Define.ToStr(Define.SpaceAxis.Y), "enum"));
-			cbo_compUpDir.AddItem(Define.SpaceAxis.Z, Lang.Local(Define.ToStr(Define.SpaceAxis.Z), "enum"));
-			cbo_compUpDir.AddItem(Define.SpaceAxis.NX, Lang.Local(Define.ToStr(Define.SpaceAxis.NX), "enum"));
-			cbo_compUpDir.AddItem(Define.SpaceAxis.NY, Lang.Local(Define.ToStr(Define.SpaceAxis.NY), "enum"));
-			cbo_compUpDir.AddItem(Define.SpaceAxis.NZ, Lang.Local(Define.ToStr(Define.SpaceAxis.NZ), "enum"));
+			cbo_compUpDir.AddItem(Define.SpaceAxis.AUTO, "自动");
+			cbo_compUpDir.AddItem(Define.SpaceAxis.POSITIVE_X, Lang.Local(Define.ToStr(Define.SpaceAxis.POSITIVE_X), "enum"));
+			cbo_compUpDir.AddItem(Define.SpaceAxis.POSITIVE_Y, Lang.Local(Define.ToStr(Define.SpaceAxis.POSITIVE_Y), "enum"));
+			cbo_compUpDir.AddItem(Define.SpaceAxis.POSITIVE_Z, Lang.Local(Define.ToStr(Define.SpaceAxis.POSITIVE_Z), "enum"));
+			cbo_compUpDir.AddItem(Define.SpaceAxis.NEGATIVE_X, Lang.Local(Define.ToStr(Define.SpaceAxis.NEGATIVE_X), "enum"));
+			cbo_compUpDir.AddItem(Define.SpaceAxis.NEGATIVE_Y, Lang.Local(Define.ToStr(Define.SpaceAxis.NEGATIVE_Y), "enum"));
+			cbo_compUpDir.AddItem(Define.SpaceAxis.NEGATIVE_Z, Lang.Local(Define.ToStr(Define.SpaceAxis.NEGATIVE_Z), "enum"));
 			cbo_compUpDir.UpdateItems();
 
 			// Both angles are limited to -360..360, and EmptyValue 0 is what ClearParameter
@@ -49,7 +49,7 @@ namespace IxmeNia.UI.Component
 		{
 			base.ClearParameter();
 			chb_compReplace.Checked = true;
-			cbo_compUpDir.SelectedKey = Define.SpaceAxis.Auto;
+			cbo_compUpDir.SelectedKey = Define.SpaceAxis.AUTO;
 			tb_compRotAnglX.Value = tb_compRotAnglX.EmptyValue;
 			tb_compRotAnglY.Value = tb_compRotAnglY.EmptyValue;
 			chb_lock.Checked = false;

@@ -314,7 +314,7 @@ namespace IxmeNia.UI.Component
         /// check true only a field whose enable box is checked counts, and a field with no enable
         /// box also counts.
         /// </summary>
-        private bool VerifyControlActivated(IxmeNia.UI.Component.IParamCtrl srcControl, bool check)
+        private bool VerifyControlActivated(IxmeNia.UI.IParamCtrl srcControl, bool check)
         {
             if (check == false) return true;
             var checkButton = ParamFormBase.GetControlCheck(srcControl);

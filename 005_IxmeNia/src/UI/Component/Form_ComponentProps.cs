@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using T2Dn = IxmeNia.Util.DAngle;
 using IxmeNia.STC;
 
 namespace IxmeNia.UI.Component

@@ -5,10 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using IxmeNia.Util;
-using T2Dn = IxmeNia.Util.DAngle;
-using IxmeNia.STC.Brep;
 using IxmeNia.STC.Object3D;
-using IxmeNia.STC.Profiling2D;
 
 namespace IxmeNia.UI.Component
 {

@@ -139,14 +139,13 @@ namespace IxmeNia.UI.Component
                 }
             }
 
-            var native = IFWrapper.Native;
 
             // 修改被选准构件
-            var sceneId = native.focusedScene();
-            var eventId = native.sceneRvtId(sceneId);
+            var sceneId = IFWrapper.Native.focusedScene();
+            var eventId = IFWrapper.Native.sceneRvtId(sceneId);
             // Every change up to endRvtQueue is grouped under this scene's event id as one
             // undoable step.
-            native.beginRvtQueue(eventId);
+            IFWrapper.Native.beginRvtQueue(eventId);
             foreach (var obj in comps)
             {
                 var inst = obj as STC.Object3D.CustomComponent;
@@ -167,12 +166,12 @@ namespace IxmeNia.UI.Component
             foreach (var obj in comps)
             {
 
-                native.refreshCompNow(obj.Id);
+                IFWrapper.Native.refreshCompNow(obj.Id);
             }
             // The scene is reassembled once, after every refresh and before the queue closes, so
             // it is inside the same undo step.
-            native.reassembleScene(sceneId);
-            native.endRvtQueue(eventId);
+            IFWrapper.Native.reassembleScene(sceneId);
+            IFWrapper.Native.endRvtQueue(eventId);
         }
         #endregion 重载
 

@@ -137,14 +137,13 @@ namespace IxmeNia.UI.Component
                 }
             }
 
-            var native = IFWrapper.Native;
 
             // 修改被选准构件
-            var sceneId = native.focusedScene();
-            var eventId = native.sceneRvtId(sceneId);
+            var sceneId = IFWrapper.Native.focusedScene();
+            var eventId = IFWrapper.Native.sceneRvtId(sceneId);
             // Edits, refreshes and reassembly up to endRvtQueue form one undoable batch for this
             // scene.
-            native.beginRvtQueue(eventId);
+            IFWrapper.Native.beginRvtQueue(eventId);
             foreach (var obj in comps)
             {
                 var inst = obj as STC.Object3D.DetailComponent;
@@ -166,12 +165,12 @@ namespace IxmeNia.UI.Component
             foreach (var obj in comps)
             {
 
-                native.refreshCompNow(obj.Id);
+                IFWrapper.Native.refreshCompNow(obj.Id);
             }
             // One reassembly after all refreshes, still inside the queue, keeps it in the same
             // undo step.
-            native.reassembleScene(sceneId);
-            native.endRvtQueue(eventId);
+            IFWrapper.Native.reassembleScene(sceneId);
+            IFWrapper.Native.endRvtQueue(eventId);
         }
         #endregion 重载
 

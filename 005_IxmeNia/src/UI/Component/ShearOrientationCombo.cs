@@ -4,7 +4,6 @@ using System.Drawing;
 
 using IxmeNia.Properties;
 
-using IxmeNia.UI.Utilities;
 
 namespace IxmeNia.UI.Component
 {

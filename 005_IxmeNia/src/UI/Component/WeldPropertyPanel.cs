@@ -294,7 +294,7 @@ namespace IxmeNia.UI.Component
                         break;
 
                     case 2: // 环绕
-                        nativeValue = Define.WeldEdgeAround.EDGE_AROUND_AROUND;
+                        nativeValue = Define.WeldEdgeAround.AROUND;
                         break;
 
                     default:

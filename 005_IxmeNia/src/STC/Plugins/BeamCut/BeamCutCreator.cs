@@ -1,13 +1,10 @@
 using IxmeNia.Geometry;
-using IxmeNia.STC.Coop;
 using IxmeNia.STC.Object3D;
-using IxmeNia.STC.Plugins.Profile;
 using IxmeNia.UI.Component.BeamCutPage;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Define = IxmeNia.STC.Object3D.Define;
 
 namespace IxmeNia.STC.Plugins.BeamCut
 {
@@ -524,8 +521,8 @@ namespace IxmeNia.STC.Plugins.BeamCut
             Vec3 wuy = topNormal.Cross(wux);
             plate.WorkAxis = new Mat43(wux, wuy, topNormal, Vec3.ZERO);
             plate.Rotation = 0;
-            plate.RotationSide = Define.ObjectSide.ZERO;
-            plate.VertOffsetSide = Define.ObjectSide.ZERO;
+            plate.RotationSide = Define.ObjectSide.TOP;
+            plate.VertOffsetSide = Define.ObjectSide.TOP;
             plate.HorizonOffsetSide = Define.ObjectSide.FRONT;
             plate.HorizonOffset = 0;
             plate.VerticalOffset = 0;

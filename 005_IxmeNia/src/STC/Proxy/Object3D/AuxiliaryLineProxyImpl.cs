@@ -11,7 +11,7 @@ namespace IxmeNia.STC.Proxy.Object3D {
         public AuxiliaryLineProxyImpl(SceneProxy _scene, long _id) 
             : base(_scene, _id){}
 
-        public override Define.ObjectType Type => Define.ObjectType.SpecialAuxLine;
+        public override Define.ObjectType Type => Define.ObjectType.AuxiliaryLine;
 
         public double ExtLength {
             get => m_extLen;

@@ -12,7 +12,7 @@ namespace IxmeNia.STC.Proxy.Object3D {
         public AuxiliaryPointProxyImpl(SceneProxy _scene, long _id) 
             : base(_scene, _id){}
 
-        public override Define.ObjectType Type => Define.ObjectType.SpecialAuxPoint;
+        public override Define.ObjectType Type => Define.ObjectType.AuxiliaryPoint;
 
         /// <summary>
         /// Setting LocalPos moves the object's matrix origin directly.

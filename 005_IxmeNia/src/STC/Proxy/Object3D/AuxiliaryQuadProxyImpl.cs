@@ -9,7 +9,7 @@ namespace IxmeNia.STC.Proxy.Object3D {
         public AuxiliaryQuadProxyImpl(SceneProxy _scene, long _id) 
             : base(_scene, _id){}
 
-        public override Define.ObjectType Type => Define.ObjectType.SpecialAuxQuad;
+        public override Define.ObjectType Type => Define.ObjectType.AuxiliaryQuad;
 
         public string Name {
             get => m_name;

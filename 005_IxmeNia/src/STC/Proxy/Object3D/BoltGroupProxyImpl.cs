@@ -61,13 +61,13 @@ namespace IxmeNia.STC.Proxy.Object3D
         protected Vec3 m_transBegin = Vec3.ZERO;
         protected Vec3 m_transEnd = Vec3.ZERO;
         protected double m_rotation = 0;
-        protected Define.ObjectSide m_rotSide = Define.ObjectSide.OBJ_SIDE_NEGATIVE;
+        protected Define.ObjectSide m_rotSide = Define.ObjectSide.NEGATIVE_SIDE;
         protected double m_offsetV = 0;
         protected double m_offsetD = 0;
 
         public override Define.ObjectType Type
         {
-            get { return Define.ObjectType.OBJ_TYPE_BOLT_GROUP; }
+            get { return Define.ObjectType.BoltGroup; }
         }
         /// <summary>
         /// Created on first read, so Save writes "user_attribs" only once this getter has been

@@ -18,7 +18,7 @@ namespace IxmeNia.STC.Proxy.Object3D
 
         public override Define.ObjectType Type
         {
-            get { return Define.ObjectType.OBJ_TYPE_PART_CHAMFER_CP; }
+            get { return Define.ObjectType.CtrlPointChamfer; }
         }
         public Define.CornerCutType CutType
         {

@@ -15,7 +15,7 @@ namespace IxmeNia.STC.Proxy.Object3D
 
         public override Define.ObjectType Type
         {
-            get { return Define.ObjectType.OBJ_TYPE_CP; }
+            get { return Define.ObjectType.CtrlPoint; }
         }
         public Vec3 LocalPos
         {

@@ -15,7 +15,7 @@ namespace IxmeNia.STC.Proxy.Object3D
 
         public override Define.ObjectType Type
         {
-            get { return Define.ObjectType.OBJ_TYPE_CUT_PLANE; }
+            get { return Define.ObjectType.CutPlane; }
         }
         public Define.CutPlaneMode CutMode
         {

@@ -32,7 +32,7 @@ namespace IxmeNia.STC.Proxy.Object3D
 
         public override Define.ObjectType Type
         {
-            get { return Define.ObjectType.OBJ_TYPE_GRID; }
+            get { return Define.ObjectType.System_Grid; }
         }
         public List<double> AxisX
         {

@@ -14,7 +14,7 @@ namespace IxmeNia.STC.Proxy.Object3D
         protected string m_comment = "", m_shortComment = "", m_prepareMark = "", m_prepareMarkAssembly = "", m_camber = "", m_makerName = "";
         protected string m_userProp1 = "", m_userProp2 = "", m_userProp3 = "", m_userProp4 = "", m_userState = "";
         protected double m_shorten;
-        protected Define.ObjectSide m_drMainViewSide = Define.ObjectSide.None, m_topSide = Define.ObjectSide.None;
+        protected Define.ObjectSide m_drMainViewSide = Define.ObjectSide.NONE, m_topSide = Define.ObjectSide.NONE;
         protected string m_productNumber = "", m_productDesc = "";
         protected double m_productWeight;
         protected string m_productCompany = "", m_checkedBy = "", m_designComment = "", m_designAssignedTo = "", m_designCode = "";
@@ -187,8 +187,8 @@ namespace IxmeNia.STC.Proxy.Object3D
             if (!string.IsNullOrEmpty(m_userProp3)) objProps["user_prop3"] = m_userProp3;
             if (!string.IsNullOrEmpty(m_userProp4)) objProps["user_prop4"] = m_userProp4;
             if (!string.IsNullOrEmpty(m_userState)) objProps["user_state"] = m_userState;
-            if (m_drMainViewSide != Define.ObjectSide.None) objProps["dr_main_view_side"] = (sbyte)m_drMainViewSide;
-            if (m_topSide != Define.ObjectSide.None) objProps["top_side"] = (sbyte)m_topSide;
+            if (m_drMainViewSide != Define.ObjectSide.NONE) objProps["dr_main_view_side"] = (sbyte)m_drMainViewSide;
+            if (m_topSide != Define.ObjectSide.NONE) objProps["top_side"] = (sbyte)m_topSide;
             if (!string.IsNullOrEmpty(m_productNumber)) objProps["product_number"] = m_productNumber;
             if (!string.IsNullOrEmpty(m_productDesc)) objProps["product_desc"] = m_productDesc;
             if (m_productWeight > 0d) objProps["product_weight"] = m_productWeight;
@@ -384,7 +384,7 @@ namespace IxmeNia.STC.Proxy.Object3D
     internal class PlateProxyImpl : PartProxyBaseImpl, PlateProxy
     {
         protected double m_offset = 0.0;
-        protected Define.ObjectSide m_offsetSide = Define.ObjectSide.Middle;
+        protected Define.ObjectSide m_offsetSide = Define.ObjectSide.MIDDLE;
 
         #region pub:properties
 

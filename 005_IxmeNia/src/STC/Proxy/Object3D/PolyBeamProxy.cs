@@ -6,31 +6,6 @@ using IxmeNia.Util;
 namespace IxmeNia.STC.Proxy.Object3D
 {
     /// <summary>
-    /// Script-facing view of a beam built from a control-point path, with section rotation, two
-    /// offsets and end deformation.
-    /// </summary>
-    public interface PolyBeamProxy : PartProxyBase
-    {
-        // 截面转角
-        double Rotation { get; set; }
-        Define.ObjectSide RotationSide { get; set; }
-
-        // 横偏
-        double HorizonOffset { get; set; }
-        // 纵偏
-        double VerticalOffset { get; set; }
-
-        // 横偏类型
-        Define.ObjectSide HorizonOffsetSide { get; set; }
-        // 纵偏类型
-        Define.ObjectSide VerticalOffsetSide { get; set; }
-
-        // 板头板尾
-        double HeadDeform { get; set; }
-        double TailDeform { get; set; }
-    }
-
-    /// <summary>
     /// The constructor is protected, so instances come from a derived type or the scene rather than
     /// direct construction.
     /// </summary>
@@ -106,7 +81,7 @@ namespace IxmeNia.STC.Proxy.Object3D
         /// Rotation is measured from the bottom side by default, while both offsets default to the
         /// centreline.
         /// </summary>
-        protected Define.ObjectSide m_rotSide = Define.ObjectSide.SIDE_BOTTOM;
+        protected Define.ObjectSide m_rotSide = Define.ObjectSide.BOTTOM;
 
         // 横偏
         protected double m_offsetH;
@@ -114,9 +89,9 @@ namespace IxmeNia.STC.Proxy.Object3D
         protected double m_offsetV;
 
         // 横偏类型
-        protected Define.ObjectSide m_offsetSideH = Define.ObjectSide.SIDE_CENTERLINE;
+        protected Define.ObjectSide m_offsetSideH = Define.ObjectSide.MIDDLE;
         // 纵偏类型
-        protected Define.ObjectSide m_offsetSideV = Define.ObjectSide.SIDE_CENTERLINE;
+        protected Define.ObjectSide m_offsetSideV = Define.ObjectSide.MIDDLE;
 
         // 板头板尾
         protected Vec2 m_deform = Vec2.ZERO;

@@ -1,12 +1,8 @@
 using IxmeNia.Geometry;
-using IxmeNia.STC.Command;
-using IxmeNia.STC.Entity.Part;
-using IxmeNia.STC.Entity.Geom;
-using IxmeNia.STC.Proxy.Intf;
 using IxmeNia.STC.Proxy.Object3D;
 using System;
 using System.Collections.Generic;
-using static IxmeNia.STC.Define.Util.Define;
+using static IxmeNia.STC.Define;
 
 namespace IxmeNia.STC.Proxy.Object3D
 {

@@ -16,9 +16,9 @@ namespace IxmeNia.STC.Proxy.Object3D
         /// </summary>
         protected Vec3 m_transBegin = Vec3.ZERO, m_transEnd = Vec3.ZERO;
         protected double m_rotation = 0;
-        protected Define.ObjectSide m_rotSide = Define.ObjectSide.Top;
+        protected Define.ObjectSide m_rotSide = Define.ObjectSide.TOP;
         protected double m_offsetH = 0, m_offsetV = 0;
-        protected Define.ObjectSide m_offsetSideH = Define.ObjectSide.Middle, m_offsetSideV = Define.ObjectSide.Middle;
+        protected Define.ObjectSide m_offsetSideH = Define.ObjectSide.MIDDLE, m_offsetSideV = Define.ObjectSide.MIDDLE;
         protected Define.SpacePlane m_curvePlane = Define.SpacePlane.XY;
         protected double m_curveR = 0;
         protected int m_curveSegs = 8;
@@ -182,21 +182,21 @@ namespace IxmeNia.STC.Proxy.Object3D
 
     internal class ConcreteStripBeamProxyImpl : PolyBeamProxyImpl, ConcreteStripBeamProxy
     {
-        public override Define.ObjectType Type => Define.ObjectType.ConcStripBeam;
+        public override Define.ObjectType Type => Define.ObjectType.ConcreteStripBeam;
 
         public ConcreteStripBeamProxyImpl(SceneProxy _scene, long _id) : base(_scene, _id) { }
     }
 
     internal class ConcreteSlabProxyImpl : PlateProxyImpl, ConcreteSlabProxy
     {
-        public override Define.ObjectType Type => Define.ObjectType.ConcSlab;
+        public override Define.ObjectType Type => Define.ObjectType.ConcreteSlab;
 
         public ConcreteSlabProxyImpl(SceneProxy _scene, long _id) : base(_scene, _id) { }
     }
 
     internal class ConcreteBeamProxyImpl : BeamProxyImpl, ConcreteBeamProxy
     {
-        public override Define.ObjectType Type => Define.ObjectType.ConcBeam;
+        public override Define.ObjectType Type => Define.ObjectType.ConcreteBeam;
 
         public ConcreteBeamProxyImpl(SceneProxy _scene, long _id) : base(_scene, _id) { }
     }
@@ -207,14 +207,14 @@ namespace IxmeNia.STC.Proxy.Object3D
     /// </summary>
     internal class ConcretePadFootProxyImpl : BeamProxyImpl, ConcretePadFootProxy
     {
-        public override Define.ObjectType Type => Define.ObjectType.ConcPadFoot;
+        public override Define.ObjectType Type => Define.ObjectType.ConcretePadFoot;
 
         public ConcretePadFootProxyImpl(SceneProxy _scene, long _id) : base(_scene, _id) { }
     }
 
     internal class ConcretePanelProxyImpl : PolyBeamProxyImpl, ConcretePanelProxy
     {
-        public override Define.ObjectType Type => Define.ObjectType.ConcPanel;
+        public override Define.ObjectType Type => Define.ObjectType.ConcretePanel;
 
         public ConcretePanelProxyImpl(SceneProxy _scene, long _id) : base(_scene, _id) { }
     }

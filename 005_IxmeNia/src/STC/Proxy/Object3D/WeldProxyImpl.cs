@@ -124,7 +124,7 @@ namespace IxmeNia.STC.Proxy.Object3D
             }
             // Polygon mode is the only mode that depends on control points here; it needs at least
             // two to describe a path. Other modes save with any count.
-            if (Define.WeldMode.WELD_MODE_POLYGON == m_weldMode && m_ctrlPoints.Count < 2)
+            if (Define.WeldMode.Poly == m_weldMode && m_ctrlPoints.Count < 2)
             {
                 throw new Exception(String.Format("WeldProxy[{0}].CtrlPoints.Count must >= 2 if WeldMode == WELD_MODE_POLYGON", m_id));
             }

@@ -1,0 +1,74 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace IxmeNia.UI
+{
+    /// <summary>
+    /// Material browser: the engine's materials by type with a wildcard name filter, where new,
+    /// copy, delete (context menus) and rename (edit a name in place) are offered, beside the
+    /// selected material's property page. Double-clicking a material or OK picks it.
+    /// </summary>
+    public class MaterialExplorerDialog : Form
+    {
+        private readonly MtrlTree m_tree = new MtrlTree(true);
+        private readonly MtrlPropsPage m_page = new MtrlPropsPage();
+
+        public MaterialExplorerDialog()
+        {
+            Text = "材质";
+            ClientSize = new Size(660, 380);
+            StartPosition = FormStartPosition.CenterParent;
+            MinimizeBox = false;
+            MaximizeBox = false;
+            ShowInTaskbar = false;
+
+            m_tree.propsPage = m_page;
+            m_tree.onSelectChange = (oldNode, newNode) => m_page.node = newNode as MtrlTree_Mtrl;
+            m_tree.nodeMouseDoubleClick = e => { if (e.Node is MtrlTree_Mtrl) DialogResult = DialogResult.OK; };
+            m_tree.LabelEdit = true;
+            m_tree.BeforeLabelEdit += (s, e) => e.CancelEdit = !(e.Node is MtrlTree_Mtrl);
+            m_tree.AfterLabelEdit += (s, e) =>
+            {
+                // The tree renames the node itself, or keeps the old name if the new one is taken.
+                e.CancelEdit = true;
+                if (e.Label != null) m_tree.renameMtrl((MtrlTree_Mtrl)e.Node, e.Label.Trim());
+            };
+
+            var filter = new TextBox { Dock = DockStyle.Top };
+            filter.TextChanged += (s, e) => m_tree.filter = filter.Text;
+            var split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 210 };
+            split.Panel1.Controls.Add(m_tree);
+            split.Panel1.Controls.Add(filter);
+            split.Panel2.Controls.Add(m_page);
+
+            var ok = new Button { Text = "确定", DialogResult = DialogResult.OK };
+            var cancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
+            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 32 };
+            buttons.Controls.AddRange(new Control[] { cancel, ok });
+            AcceptButton = ok;
+            CancelButton = cancel;
+
+            Controls.Add(split);
+            Controls.Add(buttons);
+        }
+
+        /// <summary>
+        /// The material picked, or "" when none is.
+        /// </summary>
+        public string SelectedMaterial
+        {
+            get { return m_tree.selectedMtrl; }
+        }
+
+        /// <summary>
+        /// Loads the materials, selects current and shows the dialog modally.
+        /// </summary>
+        public DialogResult ShowModal(string current)
+        {
+            m_tree.reset();
+            m_page.updateDispUnitEnob();
+            m_tree.selectedMtrl = current;
+            return ShowDialog();
+        }
+    }
+}

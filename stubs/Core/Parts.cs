@@ -1,0 +1,164 @@
+// Stand-in for the CAD's engine (Core.dll): parts and what hangs on them, the catalogues, drawings
+// and exports. Faces, quantities and catalogues are still minimal here.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using IxmeNia.Geometry;
+using IxmeNia.STC;
+using IxmeNia.Util;
+using OT = IxmeNia.STC.Define.ObjectType;
+
+namespace IFWrapper
+{
+    public static partial class WrapperInterface
+    {
+        // ---- what refers to a part ----
+
+        static long[] Referring(long id, OT type, params string[] keys)
+        {
+            return LiveObjs.Where(o => o.Type == type && keys.Select(k => o.Props.Get(k, null)).Any(v => (v as long[] ?? new[] { Utils.ToLong(v, -1) }).Contains(id)))
+                .Select(o => o.Id).ToArray();
+        }
+
+        public static long[] getPartBoltGroups(long id) { return Referring(id, OT.BoltGroup, "main", "subs"); }
+        public static long[] getPartWelds(long id) { return Referring(id, OT.Weld, "main", "sub"); }
+        public static long[] getPartCutters(long id) { return LiveObjs.Where(o => o.Ref("cuttee") == id).Select(o => o.Id).ToArray(); }
+
+        public static bool splitBoltsByDepthProbe(long id, out long[] newIds) { newIds = null; return false; }
+
+        // ---- faces and quantities (minimal) ----
+
+        public static Plane getBoundPlane(long id, Define.ObjectSide side) { return null; }
+        public static Plane pickPartPlane(long id, Vec3 refOrigin, Vec3 refNormal) { return null; }
+        public static Plane pickPartNearPlane(long id, Vec3 refOrigin, Vec3 refNormal) { return null; }
+        public static Plane pickPartFarPlane(long id, Vec3 refOrigin, Vec3 refNormal) { return null; }
+        public static Plane[] pickPartPlaneBySideFlags(long id, uint and, uint or, uint not) { return null; }
+
+        public static double getPartLength(long id)
+        {
+            var p = WorldPoints(O(id));
+            return p.Skip(1).Select((q, i) => q.Dist(p[i])).Sum();
+        }
+
+        public static Vec3 getPartCentroid(long id)
+        {
+            var p = WorldPoints(O(id));
+            return p.Length == 0 ? Vec3.ZERO : p.Aggregate(Vec3.ZERO, (a, q) => a + q) / p.Length;
+        }
+
+        public static double getPartNetWeight(long id) { return 0; }
+        public static double getPartGrossWeight(long id) { return 0; }
+        public static double getPartVolume(long id) { return 0; }
+        public static double getPartSurfaceArea(long id) { return 0; }
+
+        // ---- catalogues (minimal) ----
+
+        public static string profileType(string name) { return null; }
+        public static string profileKey(string name) { return name; }
+        public static DObject queryProfileProps(string name) { return null; }
+        public static string[] queryProfilePropsLayout(string type, string subType) { return new string[0]; }
+        public static double getProfileShapeX(string name) { return 0; }
+        public static double getProfileShapeY(string name) { return 0; }
+        public static double getProfileShapeTop(string name) { return 0; }
+        public static double getProfileShapeRight(string name) { return 0; }
+        public static double getProfileShapeWidth(string name) { return 0; }
+        public static double getProfileShapeHeight(string name) { return 0; }
+        public static double getProfileFlangeWidth1(string name) { return 0; }
+        public static double getProfileFlangeWidth2(string name) { return 0; }
+        public static double getProfileFlangeThickness1(string name) { return 0; }
+        public static double getProfileFlangeThickness2(string name) { return 0; }
+        public static double getProfileWebThickness(string name) { return 0; }
+        public static double getProfileHeightHead(string name) { return 0; }
+        public static double getProfileHeightTail(string name) { return 0; }
+        public static double getProfileRoundingRadius1(string name) { return 0; }
+        public static double getProfileRoundingRadius2(string name) { return 0; }
+        public static double getProfileFlangeSlopeRatio1(string name) { return 0; }
+        public static double getProfileFlangeSlopeRatio2(string name) { return 0; }
+        public static object materialProp(string mtrl, string key) { return null; }
+        public static string[] queryMaterialBaseInfos() { return new string[0]; }
+        public static double[] queryBoltSizesByAssembly(string standard) { return null; }
+        public static string[] queryBoltAssemblies() { return new string[0]; }
+        public static double[] queryBoltLengthsByAssembly(string standard, double size) { return new double[0]; }
+        public static uint getClassColor(int level) { return 0; }
+        public static int findSimilarClass(uint color) { return -1; }
+
+        // ---- drawings the host adds ----
+
+        static readonly List<DObject> s_drawings = new List<DObject>();
+
+        /// <summary>Adds a drawing (keys type, mark, number, name, title1..title3, size) and gives its id.</summary>
+        public static long AddDrawing(DObject props) { s_drawings.Add((DObject)Deep(props)); return s_drawings.Count - 1; }
+
+        static DObject Drawing(long id) { return id >= 0 && id < s_drawings.Count ? s_drawings[(int)id] : DObject.EMPTY; }
+        public static Define.DrawingType getDrawingType(long drId) { return (Define.DrawingType)Drawing(drId).GetInt("type"); }
+        public static string getDrawingMark(long drId) { return Drawing(drId).GetString("mark", ""); }
+        public static string getDrawingNumber(long drId) { return Drawing(drId).GetString("number", ""); }
+        public static string getDrawingName(long drId) { return Drawing(drId).GetString("name", ""); }
+        public static string getDrawingTitle1(long drId) { return Drawing(drId).GetString("title1", ""); }
+        public static string getDrawingTitle2(long drId) { return Drawing(drId).GetString("title2", ""); }
+        public static string getDrawingTitle3(long drId) { return Drawing(drId).GetString("title3", ""); }
+        public static Vec2 getDrawingSize(long drId) { var v = Drawing(drId).Get("size", null); return v is Vec2 ? (Vec2)v : Vec2.ZERO; }
+
+        // ---- exports: a plain text file of what was handed in ----
+
+        static bool WriteText(string path, string head, DObject props)
+        {
+            var sb = new StringBuilder(head).AppendLine();
+            Dump(sb, "", props);
+            File.WriteAllText(path, sb.ToString());
+            return true;
+        }
+
+        static void Dump(StringBuilder sb, string key, object v)
+        {
+            var d = v as DObject;
+            if (d != null) foreach (var kv in d) Dump(sb, key + "/" + kv.Key, kv.Value);
+            else sb.Append(key).Append(" = ").AppendLine(Text(v));
+        }
+
+        static string Text(object v)
+        {
+            if (v is Vec3) { var p = (Vec3)v; return "(" + Text(p.X) + " " + Text(p.Y) + " " + Text(p.Z) + ")"; }
+            if (v is Mat43) { var m = (Mat43)v; return string.Join(" ", new object[] { m.X, m.Y, m.Z, m.Pos }.Select(Text)); }
+            if (v is Array) return string.Join(" ", ((Array)v).Cast<object>().Select(Text));
+            return Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        static DObject ObjectsOf(long[] ids)
+        {
+            var objs = new DObject();
+            foreach (var o in ids.Select(Live).Where(o => o != null)) objs[o.Id.ToString()] = objWorkPropsWithCtrlPoints(o.Id, Mat43.IDENTITY);
+            return objs;
+        }
+
+        public static bool exportIFCObjects(long[] ids, string path, DObject settings, string s) { return WriteText(path, "IFC", new DObject { { "settings", settings }, { "objects", ObjectsOf(ids) } }); }
+        public static bool exportIFCScene(long sceneId, string path, DObject settings, string s) { return exportIFCObjects(sceneObjIds(sceneId), path, settings, s); }
+        public static bool exportPDFDrawing(long drId, string path, DObject settings) { return WriteText(path, "PDF", new DObject { { "drawing", Drawing(drId) }, { "settings", settings } }); }
+        public static bool exportCADDrawing(long drId, string path, DObject settings) { return WriteText(path, "CAD", new DObject { { "drawing", Drawing(drId) }, { "settings", settings } }); }
+        public static bool saveDocumentProxy(string path, DObject documentProps) { return WriteText(path, "DOCUMENT", documentProps); }
+
+        // ---- moves: the stand-in has no views; selected objects turn about the line p0-p1 ----
+
+        public static Define.MoveResult moveFocusedViewsPlaneByRotateInWorkSpace(double x0, double y0, double z0, double x1, double y1, double z1, Define.SpaceAxis axis, double angl)
+        {
+            return default(Define.MoveResult);
+        }
+
+        public static Define.MoveResult moveCurObjsByRotateInWorkSpace(double x0, double y0, double z0, double x1, double y1, double z1, Define.SpaceAxis axis, double angl, byte bUsrModify)
+        {
+            Vec3 p0 = new Vec3(x0, y0, z0), k = (new Vec3(x1, y1, z1) - p0).Normalize();
+            double c = Math.Cos(angl), s = Math.Sin(angl);
+            Func<Vec3, Vec3> rot = v => v * c + k.Cross(v) * s + k * (k.Dot(v) * (1 - c));
+            var r = new Mat43(rot(new Vec3(1, 0, 0)), rot(Vec3.AXIS_Y), rot(Vec3.AXIS_Z), Vec3.ZERO);
+            var m = Mat43.T(p0) * r * Mat43.T(-p0);
+            foreach (var o in curObjIds(focusedScene()).Select(Live))
+            {
+                o.Props["mat_obj"] = ParentW(o).Inverse() * m * ObjW(o);
+                Touch(o);
+            }
+            return default(Define.MoveResult);
+        }
+    }
+}
