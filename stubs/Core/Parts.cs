@@ -1,5 +1,5 @@
 // Stand-in for the CAD's engine (Core.dll): parts and what hangs on them, the catalogues, drawings
-// and exports. Faces, quantities and catalogues are still minimal here.
+// and exports. Faces and quantities come from PartGeometry, the catalogues from Catalogue.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,6 +9,7 @@ using IxmeNia.Geometry;
 using IxmeNia.STC;
 using IxmeNia.Util;
 using OT = IxmeNia.STC.Define.ObjectType;
+using OS = IxmeNia.STC.Define.ObjectSide;
 
 namespace IFWrapper
 {
@@ -28,61 +29,99 @@ namespace IFWrapper
 
         public static bool splitBoltsByDepthProbe(long id, out long[] newIds) { newIds = null; return false; }
 
-        // ---- faces and quantities (minimal) ----
+        // ---- faces and quantities: a part with a known profile and two points is a beam, one with
+        // a thickness and three or more points a plate; anything else has none ----
 
-        public static Plane getBoundPlane(long id, Define.ObjectSide side) { return null; }
-        public static Plane pickPartPlane(long id, Vec3 refOrigin, Vec3 refNormal) { return null; }
-        public static Plane pickPartNearPlane(long id, Vec3 refOrigin, Vec3 refNormal) { return null; }
-        public static Plane pickPartFarPlane(long id, Vec3 refOrigin, Vec3 refNormal) { return null; }
-        public static Plane[] pickPartPlaneBySideFlags(long id, uint and, uint or, uint not) { return null; }
+        static PartShape Shape(Obj o)
+        {
+            var pts = WorldPoints(o);
+            var wt = WT(o);
+            Func<string, OS, OS> side = (k, def) => (OS)wt.GetSByte(k, o.Props.GetSByte(k, (sbyte)def));
+            Func<string, Vec3> end = i => new Vec3(wt.GetDouble("dx" + i), wt.GetDouble("dy" + i), wt.GetDouble("dz" + i));
+            var prf = Catalogue.Profile(o.Props.GetString("profile", null));
+            if (prf != null && pts.Length == 2)
+                return PartGeometry.Beam(pts[0], pts[1], prf, World(o), wt.GetDouble("rot_angl"), side("rot_base", OS.TOP),
+                    side("offset_h_base", OS.NONE), wt.GetDouble("offset_h"), side("offset_v_base", OS.NONE), wt.GetDouble("offset_v"), end("0"), end("1"));
+            double t = o.Props.GetDouble("thickness");
+            return t > 0 && pts.Length >= 3 ? PartGeometry.Plate(pts, t, side("offset_h_base", OS.NONE), wt.GetDouble("offset_h", o.Props.GetDouble("offset_h"))) : null;
+        }
+
+        static PartShape Shape(long id) { var o = Live(id); return o == null ? null : Shape(o); }
+
+        // A prebuilt's quantities are those of its parts together.
+        static List<Tuple<Obj, PartShape>> Shapes(long id)
+        {
+            var o = Live(id);
+            var parts = o == null ? new Obj[0] : o.Type == OT.Assembly || o.Type == OT.CastUnit ? LiveObjs.Where(m => m.Ref("prebuilt_id") == id).ToArray() : new[] { o };
+            return parts.Select(p => Tuple.Create(p, Shape(p))).Where(x => x.Item2 != null).ToList();
+        }
+
+        static double Sum(long id, Func<Obj, PartShape, double> f) { return Shapes(id).Sum(x => f(x.Item1, x.Item2)); }
+        static double Weight(long id, bool gross) { return Sum(id, (o, s) => s.Weight(Catalogue.Density(o.Props.GetString("mtrl", null)), gross)); }
+
+        public static Plane getBoundPlane(long id, Define.ObjectSide side) { var s = Shape(id); return s == null ? null : s.Bound(side); }
+        public static Plane pickPartPlane(long id, Vec3 refOrigin, Vec3 refNormal) { var s = Shape(id); return s == null ? null : s.Pick(refOrigin, refNormal); }
+        public static Plane pickPartNearPlane(long id, Vec3 refOrigin, Vec3 refNormal) { var s = Shape(id); return s == null ? null : s.Pick(refOrigin, refNormal, false); }
+        public static Plane pickPartFarPlane(long id, Vec3 refOrigin, Vec3 refNormal) { var s = Shape(id); return s == null ? null : s.Pick(refOrigin, refNormal, true); }
+
+        public static Plane[] pickPartPlaneBySideFlags(long id, uint and, uint or, uint not)
+        {
+            var s = Shape(id);
+            return s == null ? new Plane[0] : s.Pick((Define.GeoTriFlags)and, (Define.GeoTriFlags)or, (Define.GeoTriFlags)not);
+        }
 
         public static double getPartLength(long id)
         {
+            var s = Shape(id);
+            if (s != null) return s.Length;
             var p = WorldPoints(O(id));
             return p.Skip(1).Select((q, i) => q.Dist(p[i])).Sum();
         }
 
         public static Vec3 getPartCentroid(long id)
         {
-            var p = WorldPoints(O(id));
-            return p.Length == 0 ? Vec3.ZERO : p.Aggregate(Vec3.ZERO, (a, q) => a + q) / p.Length;
+            var ss = Shapes(id);
+            double v = ss.Sum(x => x.Item2.Volume);
+            return v == 0 ? Vec3.ZERO : ss.Aggregate(Vec3.ZERO, (a, x) => a + x.Item2.Centroid * x.Item2.Volume) / v;
         }
 
-        public static double getPartNetWeight(long id) { return 0; }
-        public static double getPartGrossWeight(long id) { return 0; }
-        public static double getPartVolume(long id) { return 0; }
-        public static double getPartSurfaceArea(long id) { return 0; }
+        public static double getPartNetWeight(long id) { return Weight(id, false); }
+        public static double getPartGrossWeight(long id) { return Weight(id, true); }
+        public static double getPartVolume(long id) { return Sum(id, (o, s) => s.Volume); }
+        public static double getPartSurfaceArea(long id) { return Sum(id, (o, s) => s.SurfaceArea); }
 
-        // ---- catalogues (minimal) ----
+        // ---- catalogues ----
 
-        public static string profileType(string name) { return null; }
-        public static string profileKey(string name) { return name; }
-        public static DObject queryProfileProps(string name) { return null; }
-        public static string[] queryProfilePropsLayout(string type, string subType) { return new string[0]; }
-        public static double getProfileShapeX(string name) { return 0; }
-        public static double getProfileShapeY(string name) { return 0; }
-        public static double getProfileShapeTop(string name) { return 0; }
-        public static double getProfileShapeRight(string name) { return 0; }
-        public static double getProfileShapeWidth(string name) { return 0; }
-        public static double getProfileShapeHeight(string name) { return 0; }
-        public static double getProfileFlangeWidth1(string name) { return 0; }
-        public static double getProfileFlangeWidth2(string name) { return 0; }
-        public static double getProfileFlangeThickness1(string name) { return 0; }
-        public static double getProfileFlangeThickness2(string name) { return 0; }
-        public static double getProfileWebThickness(string name) { return 0; }
-        public static double getProfileHeightHead(string name) { return 0; }
-        public static double getProfileHeightTail(string name) { return 0; }
+        static double Prf(string name, Func<ProfileDims, double> f) { var p = Catalogue.Profile(name); return p == null ? 0 : f(p); }
+
+        public static string profileType(string name) { var p = Catalogue.Profile(name); return p == null ? null : p.Type; }
+        public static string profileKey(string name) { return Catalogue.Profile(name) == null ? "" : name; }
+        public static DObject queryProfileProps(string name) { var p = Catalogue.Profile(name); return p == null ? null : p.Props(); }
+        public static string[] queryProfilePropsLayout(string type, string subType) { return Catalogue.ProfileLayout(type); }
+        public static double getProfileShapeX(string name) { return Prf(name, p => -p.B / 2); }
+        public static double getProfileShapeY(string name) { return Prf(name, p => -p.Height / 2); }
+        public static double getProfileShapeTop(string name) { return Prf(name, p => p.Height / 2); }
+        public static double getProfileShapeRight(string name) { return Prf(name, p => p.B / 2); }
+        public static double getProfileShapeWidth(string name) { return Prf(name, p => p.B); }
+        public static double getProfileShapeHeight(string name) { return Prf(name, p => p.Height); }
+        public static double getProfileFlangeWidth1(string name) { return Prf(name, p => p.IsPlate ? 0 : p.B); }
+        public static double getProfileFlangeWidth2(string name) { return Prf(name, p => p.IsPlate ? 0 : p.B); }
+        public static double getProfileFlangeThickness1(string name) { return Prf(name, p => p.Tf); }
+        public static double getProfileFlangeThickness2(string name) { return Prf(name, p => p.Tf); }
+        public static double getProfileWebThickness(string name) { return Prf(name, p => p.Tw); }
+        public static double getProfileHeightHead(string name) { return Prf(name, p => p.H1); }
+        public static double getProfileHeightTail(string name) { return Prf(name, p => p.H2); }
         public static double getProfileRoundingRadius1(string name) { return 0; }
         public static double getProfileRoundingRadius2(string name) { return 0; }
         public static double getProfileFlangeSlopeRatio1(string name) { return 0; }
         public static double getProfileFlangeSlopeRatio2(string name) { return 0; }
-        public static object materialProp(string mtrl, string key) { return null; }
-        public static string[] queryMaterialBaseInfos() { return new string[0]; }
-        public static double[] queryBoltSizesByAssembly(string standard) { return null; }
-        public static string[] queryBoltAssemblies() { return new string[0]; }
-        public static double[] queryBoltLengthsByAssembly(string standard, double size) { return new double[0]; }
-        public static uint getClassColor(int level) { return 0; }
-        public static int findSimilarClass(uint color) { return -1; }
+        public static object materialProp(string mtrl, string key) { return Catalogue.MaterialProp(mtrl, key); }
+        public static string[] queryMaterialBaseInfos() { return Catalogue.MaterialBaseInfos(); }
+        public static double[] queryBoltSizesByAssembly(string standard) { return Catalogue.BoltSizes(standard); }
+        public static string[] queryBoltAssemblies() { return Catalogue.BoltStandards(); }
+        public static double[] queryBoltLengthsByAssembly(string standard, double size) { return Catalogue.BoltLengths(standard, size); }
+        public static uint getClassColor(int level) { return Catalogue.ClassColor(level); }
+        public static int findSimilarClass(uint color) { return Catalogue.SimilarClass(color); }
 
         // ---- drawings the host adds ----
 

@@ -76,6 +76,6 @@ namespace IxmeNia.Geometry {
 
         public static Vec3 operator *(Mat43 m, Vec3 p) { return m.TransformPos(p); }
         public static Vec2 operator *(Mat43 m, Vec2 p) { return m.TransformPos(new Vec3(p, 0)).XY; }
-        public static Plane operator *(Mat43 m, Plane pl) { return new Plane(m * pl.Matrix); }
+        public static Plane operator *(Mat43 m, Plane pl) { return pl == null ? null : new Plane(m * pl.Matrix); }
     }
 }
