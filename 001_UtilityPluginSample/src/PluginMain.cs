@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using IxmeNia.Geometry;
 using IxmeNia.STC;
-using IxmeNia.STC.Blob;
 using IxmeNia.STC.Plugins;
 using IxmeNia.Util;
 

@@ -1,12 +1,8 @@
 namespace ChangeProfileInnerPlate
 {
     using IxmeNia.STC.Object3D;
-    using IxmeNia.STC.Class;
-    using IxmeNia.STC.Enum;
-    using IxmeNia.STC.Path;
     using IxmeNia.STC.Plugins;
     using IxmeNia.UI.Component;
-    using IxmeNia.Util.Handler;
     using IxmeNia.Util;
 
     using System;

@@ -82,17 +82,17 @@ namespace IFWrapper
             return ProfileLayouts.TryGetValue(type ?? "", out keys) ? keys.SelectMany(k => new[] { k, "mm" }).ToArray() : new string[0];
         }
 
-        // ---- materials: name, type, density (kg/m3), modulus of elasticity (N/mm2), Poisson's ratio, thermal expansion (1/K) ----
+        // ---- materials: name, type, density (kg/m3), modulus of elasticity (N/m2), Poisson's ratio, thermal expansion (1/K) ----
 
         class Material { public string Name, Type; public double Density, E, Nu, Alpha; }
 
         static readonly Material[] s_materials =
         {
-            new Material { Name = "Q235B", Type = "Steel", Density = 7850, E = 206000, Nu = 0.3, Alpha = 1.2e-5 },
-            new Material { Name = "Q355B", Type = "Steel", Density = 7850, E = 206000, Nu = 0.3, Alpha = 1.2e-5 },
-            new Material { Name = "SN490B", Type = "Steel", Density = 7850, E = 205000, Nu = 0.3, Alpha = 1.2e-5 },
-            new Material { Name = "SN490YB", Type = "Steel", Density = 7850, E = 205000, Nu = 0.3, Alpha = 1.2e-5 },
-            new Material { Name = "C30", Type = "Concrete", Density = 2500, E = 30000, Nu = 0.2, Alpha = 1.0e-5 },
+            new Material { Name = "Q235B", Type = "Steel", Density = 7850, E = 2.06e11, Nu = 0.3, Alpha = 1.2e-5 },
+            new Material { Name = "Q355B", Type = "Steel", Density = 7850, E = 2.06e11, Nu = 0.3, Alpha = 1.2e-5 },
+            new Material { Name = "SN490B", Type = "Steel", Density = 7850, E = 2.05e11, Nu = 0.3, Alpha = 1.2e-5 },
+            new Material { Name = "SN490YB", Type = "Steel", Density = 7850, E = 2.05e11, Nu = 0.3, Alpha = 1.2e-5 },
+            new Material { Name = "C30", Type = "Concrete", Density = 2500, E = 3.0e10, Nu = 0.2, Alpha = 1.0e-5 },
         };
 
         public static string[] MaterialBaseInfos() { return s_materials.SelectMany(m => new[] { m.Name, m.Type }).ToArray(); }

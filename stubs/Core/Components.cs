@@ -121,7 +121,10 @@ namespace IFWrapper
         public static string compEditCfgOrgPath() { return compCfgPath(s_doc.CurCompCfg); }
         public static void clearCompEditVars() { s_doc.CurCompCfg = Guid.Empty; }
 
-        public static void invokeSceneListeners(long sceneId, Define.Message msg, DObject args) { }
+        /// <summary>What the scene listeners were sent (scene, message, arguments), oldest first.</summary>
+        public static readonly List<Tuple<long, Define.Message, DObject>> SceneMessages = new List<Tuple<long, Define.Message, DObject>>();
+
+        public static void invokeSceneListeners(long sceneId, Define.Message msg, DObject args) { SceneMessages.Add(Tuple.Create(sceneId, msg, (DObject)Deep(args))); }
 
         // ---- prebuilts: an assembly holds its main part and the parts joined to it ----
 
@@ -175,8 +178,10 @@ namespace IFWrapper
         public static int phaseId2No(int id) { return id; }
         public static int phaseNo2Id(int no) { return no; }
         public static long sceneRvtId(long sceneId) { return sceneId; }
-        public static void beginRvtQueue(long rvtId) { }
-        public static void endRvtQueue(long rvtId) { }
+        /// <summary>How many rvt (undo) queues are open; what happens inside one is one undo step.</summary>
+        public static int RvtQueueDepth { get; private set; }
+        public static void beginRvtQueue(long rvtId) { RvtQueueDepth++; }
+        public static void endRvtQueue(long rvtId) { RvtQueueDepth--; }
         public static void tempShowInDepthVisViews(long objId, bool refSrcs, long ignoreViewId) { }
 
         // ---- document options and config stores ----
@@ -215,7 +220,12 @@ namespace IFWrapper
             Ctrl(name)["ui_layer"] = uiLayer;
             s_activeCtrls.Remove(name);
             s_activeCtrls.Insert(0, name);
+            // The plug-in proxy controller hands its events to the SDK's active controller.
+            Controller.ActiveController.OnActive(new DObject());
         }
+
+        /// <summary>A controller's settings as the SDK sent them (snap, sel_mode, pick_and, pick_or, pick_mode, tip, cursor).</summary>
+        public static DObject ControllerState(string name) { return (DObject)Deep(Ctrl(name)); }
 
         public static void deactivateController(string name) { s_activeCtrls.Remove(name); }
         public static void quitController(string name) { s_activeCtrls.Remove(name); }

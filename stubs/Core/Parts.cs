@@ -153,7 +153,9 @@ namespace IFWrapper
         static void Dump(StringBuilder sb, string key, object v)
         {
             var d = v as DObject;
+            var a = v as DObject[];
             if (d != null) foreach (var kv in d) Dump(sb, key + "/" + kv.Key, kv.Value);
+            else if (a != null) for (int i = 0; i < a.Length; i++) Dump(sb, key + "/" + i, a[i]);
             else sb.Append(key).Append(" = ").AppendLine(Text(v));
         }
 
@@ -161,7 +163,7 @@ namespace IFWrapper
         {
             if (v is Vec3) { var p = (Vec3)v; return "(" + Text(p.X) + " " + Text(p.Y) + " " + Text(p.Z) + ")"; }
             if (v is Mat43) { var m = (Mat43)v; return string.Join(" ", new object[] { m.X, m.Y, m.Z, m.Pos }.Select(Text)); }
-            if (v is Array) return string.Join(" ", ((Array)v).Cast<object>().Select(Text));
+            if (v is System.Collections.IEnumerable && !(v is string)) return string.Join(" ", ((System.Collections.IEnumerable)v).Cast<object>().Select(Text));
             return Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
         }
 

@@ -42,8 +42,17 @@ namespace IFWrapper
         public static void OpenDocument(string path, DObject options = null, DObject compPrefs = null)
         {
             Start();
-            s_doc = new Doc { Path = path, Options = options ?? new DObject(), CompPrefs = compPrefs ?? new DObject() };
+            s_doc = new Doc { Path = path, Options = options ?? DefaultOptions(), CompPrefs = compPrefs ?? new DObject() };
             STC.OnDocumentOpen(path);
+        }
+
+        // Plain default options: lengths in mm, angles in degrees, material values shown in kg/m3
+        // and N/mm2, and the catalogue's default bolt.
+        static DObject DefaultOptions()
+        {
+            return new DObject { { "unit_model_dist", "mm" }, { "unit_model_angl", "deg" }, { "unit_mtrl_density", "kg/m3" }, { "unit_mtrl_modulus", "n/mm2" },
+                { "unit_mtrl_ratio", "ratio_decimal" }, { "unit_mtrl_thermal_coeff", "1/k" },
+                { "bolt_def_standard", Catalogue.DefaultBoltStandard }, { "bolt_def_size", Catalogue.DefaultBoltSize } };
         }
 
         public static void CloseDocument()

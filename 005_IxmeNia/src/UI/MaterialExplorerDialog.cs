@@ -36,7 +36,7 @@ namespace IxmeNia.UI
 
             var filter = new TextBox { Dock = DockStyle.Top };
             filter.TextChanged += (s, e) => m_tree.filter = filter.Text;
-            var split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 210 };
+            var split = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 };
             split.Panel1.Controls.Add(m_tree);
             split.Panel1.Controls.Add(filter);
             split.Panel2.Controls.Add(m_page);
@@ -50,6 +50,7 @@ namespace IxmeNia.UI
 
             Controls.Add(split);
             Controls.Add(buttons);
+            split.SplitterDistance = 220;
         }
 
         /// <summary>
