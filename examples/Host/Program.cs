@@ -18,8 +18,9 @@ namespace Host
     /// </summary>
     static class Program
     {
-        // The box beam a detail component is placed on: a welded box h*b*tw*tf, 6 m long, tagged at mid-span.
-        const string BoxProfile = "B400*300*12*16";
+        // The box beam a detail component is placed on: a welded box tapering from 400 to 600 high (h1~h2*b*tw*tf),
+        // 6 m long, tagged at mid-span.
+        const string BoxProfile = "B400~600*300*12*16";
         static readonly Vec3 BeamStart = new Vec3(0, 0, 0), BeamEnd = new Vec3(6000, 0, 0), TagPos = new Vec3(3000, 0, 0);
 
         [STAThread]
@@ -32,11 +33,6 @@ namespace Host
                 return 2;
             }
             WrapperInterface.Start();
-            if (files.Length == 2)
-            {
-                WrapperInterface.OpenDocument(files[0]);
-            }
-
             string dll = System.IO.Path.GetFullPath(files[files.Length - 1]);
             Type type = System.Reflection.Assembly.LoadFrom(dll).GetExportedTypes().FirstOrDefault(t => !t.IsAbstract &&
                 (typeof(UtilityPlugin).IsAssignableFrom(t) || typeof(DetailCompPlugin).IsAssignableFrom(t)));
@@ -50,6 +46,7 @@ namespace Host
             plugin.OnPluginInit();
             if (files.Length == 2)
             {
+                WrapperInterface.OpenDocument(files[0]);
                 plugin.OnDocumentOpen(files[0]);
             }
             Console.WriteLine("plug-in " + type.FullName + " (" + plugin.Guid + ")");

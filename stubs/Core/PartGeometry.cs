@@ -97,9 +97,9 @@ namespace IFWrapper
         /// when the beam runs along Z), FRONT faces TOP x axis. The section turns about the axis by
         /// rotDeg degrees plus the quarter turns that bring the rotBase face up. hBase places the
         /// section across: LEFT (or TOP, FRONT) puts it behind the axis, RIGHT in front, else
-        /// centred; vBase places it up: FRONT (or TOP, LEFT) above the axis, BACK below, else
-        /// centred. The offsets then shift it, and the end offsets (x along the axis, y to the front,
-        /// z up) move head and tail.
+        /// centred; vBase places it up: FRONT (or TOP, LEFT) below the axis, its top face on it,
+        /// BACK above, else centred. The offsets then shift it, and the end offsets (x along the
+        /// axis, y to the front, z up) move head and tail.
         /// </summary>
         public static PartShape Beam(Vec3 p0, Vec3 p1, ProfileDims prf, Mat43 workAxis, double rotDeg, OS rotBase,
             OS hBase, double hOffset, OS vBase, double vOffset, Vec3 headOffset, Vec3 tailOffset)
@@ -111,7 +111,7 @@ namespace IFWrapper
             Vec3 front = up.Cross(x), y = front * Math.Cos(a) + up * Math.Sin(a), z = up * Math.Cos(a) - front * Math.Sin(a);
             Vec3 head = p0 + x * headOffset.X + y * headOffset.Y + z * headOffset.Z, tail = p1 + x * tailOffset.X + y * tailOffset.Y + z * tailOffset.Z;
             Vec3 across = y * (hOffset - Sign(hBase) * prf.B / 2);
-            Vec3 c0 = head + across + z * (vOffset + Sign(vBase) * prf.H1 / 2), c1 = tail + across + z * (vOffset + Sign(vBase) * prf.H2 / 2);
+            Vec3 c0 = head + across + z * (vOffset - Sign(vBase) * prf.H1 / 2), c1 = tail + across + z * (vOffset - Sign(vBase) * prf.H2 / 2);
 
             var s = new PartShape();
             foreach (var f in SectionFaces(prf))

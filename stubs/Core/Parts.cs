@@ -40,10 +40,18 @@ namespace IFWrapper
             Func<string, Vec3> end = i => new Vec3(wt.GetDouble("dx" + i), wt.GetDouble("dy" + i), wt.GetDouble("dz" + i));
             var prf = Catalogue.Profile(o.Props.GetString("profile", null));
             if (prf != null && pts.Length == 2)
-                return PartGeometry.Beam(pts[0], pts[1], prf, World(o), wt.GetDouble("rot_angl"), side("rot_base", OS.TOP),
+                return PartGeometry.Beam(pts[0], pts[1], prf, WorkW(o), wt.GetDouble("rot_angl"), side("rot_base", OS.TOP),
                     side("offset_h_base", OS.NONE), wt.GetDouble("offset_h"), side("offset_v_base", OS.NONE), wt.GetDouble("offset_v"), end("0"), end("1"));
             double t = o.Props.GetDouble("thickness");
             return t > 0 && pts.Length >= 3 ? PartGeometry.Plate(pts, t, side("offset_h_base", OS.NONE), wt.GetDouble("offset_h", o.Props.GetDouble("offset_h"))) : null;
+        }
+
+        // A beam's matrix is its own frame: Z along its axis from its first point, Y to its top, X to its front.
+        static Mat43 World(Obj o)
+        {
+            var pts = WorldPoints(o);
+            var s = pts.Length == 2 ? Shape(o) : null;
+            return s == null ? WorkW(o) : new Mat43(s.Bound(OS.FRONT).Normal, s.Bound(OS.TOP).Normal, s.Bound(OS.SIDE_TAIL).Normal, pts[0]);
         }
 
         static PartShape Shape(long id) { var o = Live(id); return o == null ? null : Shape(o); }

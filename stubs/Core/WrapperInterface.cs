@@ -103,8 +103,9 @@ namespace IFWrapper
         static Mat43 MatOf(DObject p, string key) { object v; return p.TryGetValue(key, out v) && v is Mat43 ? (Mat43)v : Mat43.IDENTITY; }
         static Mat43 ParentW(Obj o) { var p = Live(o.Ref("parent")); return p == null ? Mat43.IDENTITY : World(p); }
         static Mat43 ObjW(Obj o) { return ParentW(o) * MatOf(o.Props, "mat_obj"); }
-        static Mat43 Local(Obj o) { return MatOf(o.Props, "mat_obj") * MatOf(WT(o), "work_axis"); }
-        static Mat43 World(Obj o) { return ParentW(o) * Local(o); }
+        static Mat43 Local(Obj o) { return ParentW(o).Inverse() * World(o); }
+        // The frame an object's local points and its top are given in; World (Parts.cs) is this but for a beam.
+        static Mat43 WorkW(Obj o) { return ObjW(o) * MatOf(WT(o), "work_axis"); }
 
         static long[] CtrlIds(Obj o) { return LiveObjs.Where(c => c.Ref("owner") == o.Id).Select(c => c.Id).ToArray(); }
         static Vec3 Pos(long ctrlId) { return (Vec3)O(ctrlId).Props["pos"]; }

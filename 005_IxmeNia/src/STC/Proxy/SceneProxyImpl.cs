@@ -125,12 +125,15 @@ namespace IxmeNia.STC.Proxy {
         }
 
         /// <summary>
-        /// Only the three control point types are built here. Any other type gives null.
+        /// Only the three control point types are built here, a line's point as a plain one and a
+        /// profile's or vertex's as a chamfer point. Any other type gives null.
         /// </summary>
         private CtrlPointProxyImpl _createCtrlPointProxy(Define.ObjectType objType, long id) {
             switch(objType) {
+                case Define.ObjectType.Line:
                 case Define.ObjectType.CtrlPoint:
                 return new CtrlPointProxyImpl(this, id);
+                case Define.ObjectType.Prof: case Define.ObjectType.Vertex:
                 case Define.ObjectType.CtrlPointChamfer:
                 return new ChamferCtrlPointProxyImpl(this, id);
                 case Define.ObjectType.CtrlPointElevation:

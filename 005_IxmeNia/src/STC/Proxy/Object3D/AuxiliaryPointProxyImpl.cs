@@ -15,11 +15,12 @@ namespace IxmeNia.STC.Proxy.Object3D {
         public override Define.ObjectType Type => Define.ObjectType.AuxiliaryPoint;
 
         /// <summary>
-        /// Setting LocalPos moves the object's matrix origin directly.
+        /// Setting LocalPos moves the object's matrix origin directly; an unset matrix starts as
+        /// the identity.
         /// </summary>
         public Vec3 LocalPos {
             get => m_matObj.Pos;
-            set { m_matObj.Pos = value; }
+            set { if (m_matObj.X.X == double.MaxValue) m_matObj = Mat43.IDENTITY; m_matObj.Pos = value; }
         }
 
 

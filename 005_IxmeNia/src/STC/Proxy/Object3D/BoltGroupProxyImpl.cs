@@ -577,8 +577,7 @@ namespace IxmeNia.STC.Proxy.Object3D
                 objProps["array_stride_y"] = m_arrayStrideY.ToArray();
             }
             objProps["circle_count"] = m_circleCount;
-            // Always written as 0.0 regardless of CircleDiameter.
-            objProps["circle_d"] = 0.0;
+            objProps["circle_d"] = m_circleD;
             if (null != m_listX)
             {
                 objProps["list_x"] = m_listX.ToArray();
