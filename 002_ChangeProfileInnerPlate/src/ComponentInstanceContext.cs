@@ -92,7 +92,7 @@ namespace ChangeProfileInnerPlate
             Vec3? compStart = null;
             // The component's first control point is read only as a presence check; without it the
             // instance is rejected, although its position is not used here.
-            compStart = comp.CtrlPoints?.First()?.WorldPos;
+            compStart = comp.CtrlPoints?.FirstOrDefault()?.WorldPos;
             if(compStart == null)
             {
                 return false;

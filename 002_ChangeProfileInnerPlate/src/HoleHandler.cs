@@ -146,7 +146,7 @@ namespace ChangeProfileInnerPlate
             if (gapY < 0.001)
                 return;
 
-            double frontDist = secondFrontPoints[0].Dist(secondFrontPoints[1]);
+            double frontDist = secondBackPoints[0].Dist(secondFrontPoints[0]);
             var frontgap = m_paramsHandler.GetDoubleValue(ParamNames.PARAM_AIR_HOLE_WEB_GAP);
             var gapX = frontDist - 2 * frontgap;
             if (gapX < 0.001)

@@ -53,16 +53,9 @@ namespace ChangeProfileInnerPlate
             // for unset circular diameter and gapY.
             double simpleGridY = m_paramsHandler.GetDoubleValue(ParamNames.SHEAR_STUD_HOLE_DIST) * 2 + dia;
             Vec3 mainDir;
-            // Only 1 keeps MainLine's direction. The down group always uses the opposite of
-            // whichever is chosen here.
-            if (m_paramsHandler.GetIntValue(ParamNames.PARAM_CHANGE_DIR) == 1)
-            {
-                mainDir = m_context.MainLine;
-            }
-            else
-            {
-                mainDir = -m_context.MainLine;
-            }
+            // PartHandler has already turned MainLine for PARAM_CHANGE_DIR. The down group always
+            // uses the opposite of this.
+            mainDir = -m_context.MainLine;
             Vec3 backDir = mainPlanes.BackBound.Normal.Normalize();
             Vec3 topDir = mainPlanes.TopBound.Normal.Normalize();
 

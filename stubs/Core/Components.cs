@@ -61,21 +61,16 @@ namespace IFWrapper
             c.Usage.Clear();
         }
 
-        /// <summary>Runs the component's plug-in; generated children it did not ask for again are deleted.</summary>
+        /// <summary>Removes the component's generated children, then runs its plug-in.</summary>
         public static bool refreshCompNow(long compId)
         {
             var c = Live(compId);
             var plugin = c == null ? null : PluginOf((Guid)c.Props["cfg_guid"]);
             var comp = STC.Document.GetObject(compId) as ComponentBase;
             if (plugin == null || comp == null) return false;
-            c.Used.Clear();
+            ResetComp(c);
             c.UsageCalls.Clear();
             bool ok = plugin.OnInstanceWillRun(comp) && plugin.OnInstanceRun(comp, -1);
-            foreach (var u in c.Usage.Keys.Where(u => !c.Used.Contains(u)).ToList())
-            {
-                Dispose(O(c.Usage[u]));
-                c.Usage.Remove(u);
-            }
             Touch(c);
             return ok;
         }
@@ -99,7 +94,6 @@ namespace IFWrapper
         {
             var c = O(compId);
             c.Usage[usage] = childId;
-            c.Used.Add(usage);
             O(childId).Props["usage_in_comp"] = usage;
             return true;
         }

@@ -19,7 +19,6 @@ namespace IFWrapper
             public bool Disposed;
             public DObject Props = new DObject();
             public Dictionary<string, long> Usage = new Dictionary<string, long>();
-            public HashSet<string> Used = new HashSet<string>();
             public Dictionary<string, int> UsageCalls = new Dictionary<string, int>();
             public long Ref(string key) { return Props.GetLong(key, -1); }
         }

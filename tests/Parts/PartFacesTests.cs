@@ -78,11 +78,11 @@ namespace IxmeNia.Tests.Parts
             var b = s.CreateSteelBeam("H300*150*6*9", P(0, 0, 0), P(0, 0, 3000));
             b.Rotation = 90;
             b.HorzOffset = 20;                // centre 20 to the front
-            b.VertOffsetSide = OS.TOP;        // section above the axis: centre 150 + 50 up
+            b.VertOffsetSide = OS.TOP;        // top face on the axis: centre -150 + 50 up
             b.VertOffset = 50;
             b.HeadOffsetX = -100;
             b.TailOffsetX = 200;
-            Assert.Equal(new[] { "0 1 0 @350", "0 -1 0 @-50", "1 0 0 @95", "-1 0 0 @55", "0 0 -1 @100", "0 0 1 @3200" }, Bounds(b));
+            Assert.Equal(new[] { "0 1 0 @50", "0 -1 0 @250", "1 0 0 @95", "-1 0 0 @55", "0 0 -1 @100", "0 0 1 @3200" }, Bounds(b));
             Assert.Equal(3300, b.GetLength(), 6);
         }
 

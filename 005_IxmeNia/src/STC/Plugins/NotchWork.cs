@@ -494,7 +494,7 @@ namespace IxmeNia.STC.Plugins
                         if ((notchData.NotchSide & Define.AwaySide.FLANGE_OUTSIDE) != 0)
                         {
                             Plane inPlaneCutter = notchData.FlangeFar.Move(NOTCH_BOX_MARGIN);
-                            Plane outPlaneCutter = notchData.FarWeb.Move(NOTCH_BOX_MARGIN);
+                            Plane outPlaneCutter = notchData.FarWeb.Invert();
                             Plane[] sidePlanes = new Plane[] { outPlane, outPlaneCutter, inPlane, inPlaneCutter };
                             CreateCutter(targetPart, topPlane, bottomPlane, sidePlanes);
                         }

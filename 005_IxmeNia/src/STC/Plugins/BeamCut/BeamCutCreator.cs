@@ -309,7 +309,7 @@ namespace IxmeNia.STC.Plugins.BeamCut
             // ≈ 202. The trailing 2 is extra clearance.
             double uniteMoveLength = SubMaxWH / 2 / Math.Sin(deLineWebAngle) + ((gap + PrecisionDelta) / 2) / Math.Tan(deLineWebAngle) + 2;
             Plane moveTop = twCoordSys.Move(uniteMoveLength);
-            Plane moveBtm = twCoordSys.Move(-uniteMoveLength);
+            Plane moveBtm = twCoordSys.Invert().Move(uniteMoveLength);
 
             Comp.CreatePlateCutter(Sub, moveTop, moveBtm, planes.ToArray(), true);
         }
@@ -594,7 +594,7 @@ namespace IxmeNia.STC.Plugins.BeamCut
             double tmp2 = ((delta + PrecisionDelta) / 2) / Math.Tan(deLineWebAngle);
             double webMoveLength = tmp + tmp2 + 2;
             Plane moveTop = twCoordSys.Move(webMoveLength);
-            Plane moveBtm = twCoordSys.Move(-webMoveLength);
+            Plane moveBtm = twCoordSys.Invert().Move(webMoveLength);
 
             Comp.CreatePlateCutter(Sub, moveTop, moveBtm, planes.ToArray(), true);
         }
@@ -647,7 +647,7 @@ namespace IxmeNia.STC.Plugins.BeamCut
             double tmp2 = ((delta + PrecisionDelta) / 2) / Math.Tan(deLineWebAngle);
             double webMoveLength = tmp + tmp2 + 2;
             Plane moveTop = twCoordSys.Move(webMoveLength);
-            Plane moveBtm = twCoordSys.Move(-webMoveLength);
+            Plane moveBtm = twCoordSys.Invert().Move(webMoveLength);
 
             Comp.CreatePlateCutter(Sub, moveTop, moveBtm, planes.ToArray(), true);
         }
@@ -846,13 +846,13 @@ namespace IxmeNia.STC.Plugins.BeamCut
                 else if (selectHoleShape == 6)
                 {
                     chamPt.CutType = Define.CornerCutType.ARC_R;
-                    chamPt.CutR = smallR;
+                    chamPt.CutR = largeR;
                     chamPt.Refresh();
 
                     if (ctrlPts[index + 2] is ChamferCtrlPoint chamPt2)
                     {
                         chamPt2.CutType = Define.CornerCutType.ARC_R;
-                        chamPt2.CutR = largeR;
+                        chamPt2.CutR = smallR;
                         chamPt2.Refresh();
                     }
                 }
