@@ -131,7 +131,8 @@ namespace IxmeNia.UI
 
         public void ClearParameter()
         {
-            SelectedIndex = -1;
+            // A cleared list shows its first entry, the one its owner puts first as the default.
+            SelectedIndex = Items.Count > 0 ? 0 : -1;
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)

@@ -117,11 +117,12 @@ namespace IxmeNia.UI
         }
 
         /// <summary>
-        /// Calls visit on the children of root; where it returns false, searches that child too.
+        /// Calls visit on the children of root in tab order, so a list filled from an earlier one
+        /// (bolt size from standard) is set after it; where visit returns false, searches that child too.
         /// </summary>
         private static void Visit(Control root, Func<Control, bool> visit)
         {
-            foreach (Control c in root.Controls)
+            foreach (Control c in root.Controls.Cast<Control>().OrderBy(c => c.TabIndex))
             {
                 if (!visit(c)) Visit(c, visit);
             }

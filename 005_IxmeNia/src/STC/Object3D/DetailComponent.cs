@@ -99,6 +99,12 @@ namespace IxmeNia.STC.Object3D
                         case "comp_rot_angly":
                             RotationY = Utils.ToDouble(prop.Value, 0);
                             break;
+                        case "comp_offset_x":
+                            OffsetX = Utils.ToDouble(prop.Value, 0);
+                            break;
+                        case "comp_offset_y":
+                            OffsetY = Utils.ToDouble(prop.Value, 0);
+                            break;
                         case "comp_replace":
                             this.CompReplace = Utils.ToBool(prop.Value, false);
                             break;

@@ -123,7 +123,7 @@ namespace IxmeNia.UI.Component
 			this.tb_compCode.ControlCheckName = "act_compCode";
 			this.tb_compCode.Location = new System.Drawing.Point(84, 203);
 			this.tb_compCode.Name = "tb_compCode";
-			this.tb_compCode.ParamName = "connection_code";
+			this.tb_compCode.ParamName = "comp_code";
 			this.tb_compCode.Placeholder = "";
 			this.tb_compCode.Size = new System.Drawing.Size(113, 21);
 			this.tb_compCode.TabIndex = 137;

@@ -133,6 +133,12 @@ namespace IxmeNia.UI.Component
                     case "comp_rot_angly":
                         this.tb_compRotAnglY.Value = Utils.ToDouble(kv.Value);
                         break;
+                    case "comp_offset_x":
+                        this.tb_offset_x.Value = Utils.ToDouble(kv.Value);
+                        break;
+                    case "comp_offset_y":
+                        this.tb_offset_y.Value = Utils.ToDouble(kv.Value);
+                        break;
                     case "comp_replace":
                         this.chb_compReplace.Checked = Utils.ToBool(kv.Value);
                         break;
@@ -169,6 +175,8 @@ namespace IxmeNia.UI.Component
             dobject["comp_up_dir"] = this.cbo_compUpDir.SelectedKey;
             dobject["comp_rot_anglx"] = this.tb_compRotAnglX.Value;
             dobject["comp_rot_angly"] = this.tb_compRotAnglY.Value;
+            dobject["comp_offset_x"] = this.tb_offset_x.Value;
+            dobject["comp_offset_y"] = this.tb_offset_y.Value;
             dobject["comp_replace"] = this.chb_compReplace.Checked;
             dobject["comp_lock"] = this.chb_lock.Checked;
             dobject["comp_class"] = this.tb_compClass.Value;
@@ -274,13 +282,18 @@ namespace IxmeNia.UI.Component
                     dobject["comp_detail_type"] = this.cbo_detail_type.SelectedKey;
                 }
             }
-            // The position is written whatever the exclude list holds. With check false the first
-            // box in list order is taken even if it is unchecked, so the result is always the
-            // top-center box's value. With check true the first checked box is taken, and the key
-            // is left out when none is checked.
+            foreach (var tb in new[] { this.tb_offset_x, this.tb_offset_y })
+            {
+                if ((exclude == null || !exclude.Contains(tb)) && VerifyControlActivated(tb, check))
+                {
+                    dobject[tb.ParamName] = tb.Value;
+                }
+            }
+            // The position is written whatever the exclude list holds: the first checked box is
+            // taken, and the key is left out when none is checked.
             foreach (var c in m_posSideChecks)
             {
-                if (check == false || c.Checked)
+                if (c.Checked)
                 {
                     dobject["comp_pos_side"] = (Define.CompDetailPos)int.Parse(c.ParamName);
                     break;
@@ -290,14 +303,17 @@ namespace IxmeNia.UI.Component
         }
 
         /// <summary>
-        /// Puts the panel back to its defaults: automatic up direction, zero angles, replacing
-        /// allowed, unlocked, class 1, an empty code and the END detail type.
+        /// Puts the panel back to its defaults: automatic up direction, zero angles and offsets,
+        /// replacing allowed, unlocked, class 1, an empty code, the END detail type and the
+        /// RESERVED position.
         /// </summary>
         public void ClearParameter()
         {
             this.cbo_compUpDir.SelectedKey = Define.SpaceAxis.AUTO;
             this.tb_compRotAnglX.Value = 0;
             this.tb_compRotAnglY.Value = 0;
+            this.tb_offset_x.Value = 0;
+            this.tb_offset_y.Value = 0;
             this.chb_compReplace.Checked = true;
             this.chb_lock.Checked = false;
             this.tb_compClass.Value = 1;
@@ -305,7 +321,7 @@ namespace IxmeNia.UI.Component
             this.cbo_detail_type.SelectedKey = Define.CompDetailType.END;
             foreach (var c in m_posSideChecks)
             {
-                c.Checked = (c.ParamName == Define.CompDetailPos.RESERVED.ToString());
+                c.Checked = (c.ParamName == ((int)Define.CompDetailPos.RESERVED).ToString());
             }
         }
 

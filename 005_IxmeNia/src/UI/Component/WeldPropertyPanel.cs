@@ -79,20 +79,20 @@ namespace IxmeNia.UI.Component
             cbo_weld_type_down.UpdateItems();
 
             cbo_weld_contour_up.ClearItems();
-            cbo_weld_contour_up.AddIntegerItems(0, 0, 5);
+            cbo_weld_contour_up.AddIntegerItems(0, 0, 6);
             cbo_weld_contour_up.UpdateItems();
             cbo_weld_contour_up.SelectedKey = 0;
             cbo_weld_contour_down.ClearItems();
-            cbo_weld_contour_down.AddIntegerItems(0, 0, 5);
+            cbo_weld_contour_down.AddIntegerItems(0, 0, 6);
             cbo_weld_contour_down.UpdateItems();
             cbo_weld_contour_down.SelectedKey = 0;
 
             cbo_weld_finish_up.ClearItems();
-            cbo_weld_finish_up.AddIntegerItems(0, 0, 7);
+            cbo_weld_finish_up.AddIntegerItems(0, 0, 8);
             cbo_weld_finish_up.UpdateItems();
             cbo_weld_finish_up.SelectedKey = 0;
             cbo_weld_finish_down.ClearItems();
-            cbo_weld_finish_down.AddIntegerItems(0, 0, 7);
+            cbo_weld_finish_down.AddIntegerItems(0, 0, 8);
             cbo_weld_finish_down.UpdateItems();
             cbo_weld_finish_down.SelectedKey = 0;
 
