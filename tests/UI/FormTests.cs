@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Threading;
+using Form = System.Windows.Forms.Form;
 using IFWrapper;
 using IxmeNia.STC;
 using IxmeNia.STC.Object3D;
@@ -16,6 +19,7 @@ namespace IxmeNia.Tests.UI
 {
     public class FormTests
     {
+        // The node code goes under comp_code, the key the connection model reads and writes.
         [Fact]
         public void ConnectionForm_ShowsStoresGetsAndModifiesTheSelection()
         {
@@ -24,7 +28,6 @@ namespace IxmeNia.Tests.UI
             plugin.SaveRuntimeData(new DObject { { "plate_t", 12.0 }, { "common_props", new DObject { { "comp_rot_anglx", 30.0 } } } });
             var form = new ConnectionForm();
             form.ShowPluginProps();
-            Pump();
             DoubleInput t = Find<DoubleInput>(form, "tb_plate_t"), rot = Find<DoubleInput>(form, "tb_compRotAnglX");
             var code = Find<TextInput>(form, "tb_compCode");
             Assert.Equal(new[] { 12.0, 30 }, new[] { t.Value, rot.Value });
@@ -114,6 +117,44 @@ namespace IxmeNia.Tests.UI
             var cleared = (DObject)panel.GetParameter();
             Assert.Equal(Define.CompDetailPos.RESERVED, cleared["comp_pos_side"]);
             Assert.Equal(0.0, cleared["comp_offset_x"]);
+            form.Dispose();
+        }
+
+        // Six forms stay cached; past that, a push disposes the first hidden form idle for three
+        // seconds, never a shown one or one just handed back.
+        [Fact]
+        public void FormPool_HandsBackTheCachedFormAndDisposesIdleHiddenOnes()
+        {
+            var guid = Guid.NewGuid();
+            var shown = new Form();
+            shown.Show();
+            var forms = new[] { shown }.Concat(Enumerable.Range(0, 5).Select(i => new Form())).ToArray();
+            Assert.All(forms, f => Assert.True(FormPool.PushPluginForm(guid, "usage" + Array.IndexOf(forms, f), f)));
+            Assert.False(FormPool.PushPluginForm(guid, "usage1", new Form()));
+            Assert.Null(FormPool.GetPluginForm(Guid.NewGuid(), "usage1"));
+            Thread.Sleep(3000);
+            Assert.Same(forms[3], FormPool.GetPluginForm(guid, "usage3"));
+            Assert.True(FormPool.PushPluginForm(guid, "usage6", new Form()));
+            Assert.Equal(new[] { false, true, false, false, false, false }, forms.Select(f => f.IsDisposed));
+            Assert.Null(FormPool.GetPluginForm(guid, "usage1"));
+            shown.Dispose();
+        }
+
+        // The grip keeps its sizing corner in the form's bottom-right corner as the form is sized.
+        [Fact]
+        public void ParamFormGrip_KeepsItsSizingCornerInTheFormsCorner()
+        {
+            var form = new ParamFormBase { ClientSize = new Size(300, 200) };
+            var grip = new ParamFormGrip { AutoSize = false, Height = 22 };
+            form.Controls.Add(grip);
+            form.Show();
+            foreach (var size in new[] { new Size(300, 200), new Size(420, 260) })
+            {
+                form.ClientSize = size;
+                Pump();
+                var corner = grip.RectangleToScreen(grip.SizeGripBounds);
+                Assert.Equal(form.PointToScreen(new Point(size)), new Point(corner.Right, corner.Bottom));
+            }
             form.Dispose();
         }
     }

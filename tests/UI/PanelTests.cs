@@ -103,7 +103,6 @@ namespace IxmeNia.Tests.UI
             combos.Add(new ChamferCombo { DefaultChamferType = Define.CornerCutType.CltLine, ChamferPosition = Define.CornerPosition.CrnPtBottomRight });
             var form = Show(combos.ToArray());
             foreach (var c in combos)
-            {
                 for (int i = 0; i < c.Items.Count; i++)
                 {
                     c.SetParameter(i);
@@ -111,7 +110,6 @@ namespace IxmeNia.Tests.UI
                     Pump();
                     Assert.Equal(i, c.GetParameter());
                 }
-            }
             Assert.Equal(new[] { 6, 5 }, combos.Skip(14).Select(c => c.Items.Count));
             form.Dispose();
         }
