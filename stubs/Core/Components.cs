@@ -33,8 +33,8 @@ namespace IFWrapper
             c.Props["cfg_guid"] = guid;
             // Without a reference point a detail sits at the start of its main part.
             var main = Live(props.GetLong("main", -1));
-            if (type == OT.DetailComponent && !props.ContainsKey("ref_point") && main != null && CtrlIds(main).Length > 0)
-                SetCtrlPoints(c, new[] { ObjW(main) * Pos(CtrlIds(main)[0]) }, null);
+            if (type == OT.DetailComponent && !props.ContainsKey("ref_point") && main != null)
+                SetCtrlPoints(c, WorldPoints(main).Take(1).ToArray(), null);
             Apply(c, props);
             if (props.GetBool("invoke_instance_create")) invokeComponentCreated(c.Id, null);
             return c.Id;
@@ -150,8 +150,7 @@ namespace IFWrapper
 
         public static bool addSubsToPreBuilt(long dstId, IntPtr subIds, int n)
         {
-            var ids = new long[n];
-            System.Runtime.InteropServices.Marshal.Copy(subIds, ids, 0, n);
+            var ids = Ids(subIds, n);
             var dst = Live(dstId);
             if (dst == null) return false;
             var pb = dst.Type == OT.Assembly || dst.Type == OT.CastUnit ? dst : PreBuiltOf(dst);
@@ -182,7 +181,8 @@ namespace IFWrapper
 
         public static DObject options() { return (DObject)Deep(s_doc.Options); }
         public static object options(string key) { return Deep(s_doc.Options.Get(key, null)); }
-        public static DObject compPrefs() { return (DObject)Deep(s_doc.CompPrefs); }
+        // Nothing in the SDK sets component preferences, so a document has none.
+        public static DObject compPrefs() { return new DObject(); }
 
         static Dictionary<string, DObject> Cfgs(bool global) { return global ? s_globalCfgs : s_doc.Cfgs; }
         static DObject GetCfg(bool global, string type, string name) { DObject d; return Cfgs(global).TryGetValue(type + "\n" + name, out d) ? (DObject)Deep(d) : null; }

@@ -47,6 +47,14 @@ namespace IFWrapper
             core_register(d.Method.Name, Marshal.GetFunctionPointerForDelegate(d));
         }
 
+        // The ids behind a long* and its count.
+        static long[] Ids(IntPtr p, int n)
+        {
+            var a = new long[n];
+            if (n > 0) Marshal.Copy(p, a, 0, n);
+            return a;
+        }
+
         /// <summary>Starts the stand-in: registers its entry points with libCore.so (once).</summary>
         public static void Start()
         {

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using IxmeNia.Geometry;
+using IxmeNia.Util;
 using GF = IxmeNia.STC.Define.GeoTriFlags;
 using OS = IxmeNia.STC.Define.ObjectSide;
 
@@ -107,7 +108,7 @@ namespace IFWrapper
             Vec3 x = (p1 - p0).Normalize(), up = workAxis.Z - x * workAxis.Z.Dot(x);
             if (up.Length < 1e-6) up = workAxis.X - x * workAxis.X.Dot(x);
             up = up.Normalize();
-            double a = (rotDeg + (rotBase == OS.BOTTOM ? 180 : rotBase == OS.FRONT ? 90 : rotBase == OS.BACK ? -90 : 0)) * Math.PI / 180;
+            double a = Utils.Angl2Rad(rotDeg + (rotBase == OS.BOTTOM ? 180 : rotBase == OS.FRONT ? 90 : rotBase == OS.BACK ? -90 : 0));
             Vec3 front = up.Cross(x), y = front * Math.Cos(a) + up * Math.Sin(a), z = up * Math.Cos(a) - front * Math.Sin(a);
             Vec3 head = p0 + x * headOffset.X + y * headOffset.Y + z * headOffset.Z, tail = p1 + x * tailOffset.X + y * tailOffset.Y + z * tailOffset.Z;
             Vec3 across = y * (hOffset - Sign(hBase) * prf.B / 2);

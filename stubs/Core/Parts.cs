@@ -19,7 +19,7 @@ namespace IFWrapper
 
         static long[] Referring(long id, OT type, params string[] keys)
         {
-            return LiveObjs.Where(o => o.Type == type && keys.Select(k => o.Props.Get(k, null)).Any(v => (v as long[] ?? new[] { Utils.ToLong(v, -1) }).Contains(id)))
+            return LiveObjs.Where(o => o.Type == type && keys.Any(k => (o.Props.GetLongArr(k) ?? new[] { o.Ref(k) }).Contains(id)))
                 .Select(o => o.Id).ToArray();
         }
 
@@ -188,7 +188,7 @@ namespace IFWrapper
         public static bool exportCADDrawing(long drId, string path, DObject settings) { return WriteText(path, "CAD", new DObject { { "drawing", Drawing(drId) }, { "settings", settings } }); }
         public static bool saveDocumentProxy(string path, DObject documentProps) { return WriteText(path, "DOCUMENT", documentProps); }
 
-        // ---- moves: the stand-in has no views; selected objects turn about the line p0-p1 ----
+        // ---- moves: Native.cs names them but nothing calls them; the stand-in has no views and moves nothing ----
 
         public static Define.MoveResult moveFocusedViewsPlaneByRotateInWorkSpace(double x0, double y0, double z0, double x1, double y1, double z1, Define.SpaceAxis axis, double angl)
         {
@@ -197,16 +197,6 @@ namespace IFWrapper
 
         public static Define.MoveResult moveCurObjsByRotateInWorkSpace(double x0, double y0, double z0, double x1, double y1, double z1, Define.SpaceAxis axis, double angl, byte bUsrModify)
         {
-            Vec3 p0 = new Vec3(x0, y0, z0), k = (new Vec3(x1, y1, z1) - p0).Normalize();
-            double c = Math.Cos(angl), s = Math.Sin(angl);
-            Func<Vec3, Vec3> rot = v => v * c + k.Cross(v) * s + k * (k.Dot(v) * (1 - c));
-            var r = new Mat43(rot(new Vec3(1, 0, 0)), rot(Vec3.AXIS_Y), rot(Vec3.AXIS_Z), Vec3.ZERO);
-            var m = Mat43.T(p0) * r * Mat43.T(-p0);
-            foreach (var o in curObjIds(focusedScene()).Select(Live))
-            {
-                o.Props["mat_obj"] = ParentW(o).Inverse() * m * ObjW(o);
-                Touch(o);
-            }
             return default(Define.MoveResult);
         }
     }

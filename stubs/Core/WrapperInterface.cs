@@ -26,7 +26,7 @@ namespace IFWrapper
         class Doc
         {
             public string Path = "";
-            public DObject Options = new DObject(), CompPrefs = new DObject();
+            public DObject Options = new DObject();
             public Dictionary<string, DObject> Cfgs = new Dictionary<string, DObject>();
             public List<Obj> Objs = new List<Obj>();
             public List<long>[] Selection = { new List<long>(), new List<long>() };
@@ -37,11 +37,11 @@ namespace IFWrapper
         static Doc s_doc = new Doc();
         static long s_counter;
 
-        /// <summary>Opens a document: a fresh model with the given options and component preferences.</summary>
-        public static void OpenDocument(string path, DObject options = null, DObject compPrefs = null)
+        /// <summary>Opens a document: a fresh model with the default options.</summary>
+        public static void OpenDocument(string path)
         {
             Start();
-            s_doc = new Doc { Path = path, Options = options ?? DefaultOptions(), CompPrefs = compPrefs ?? new DObject() };
+            s_doc = new Doc { Path = path, Options = DefaultOptions() };
             STC.OnDocumentOpen(path);
         }
 
@@ -122,9 +122,8 @@ namespace IFWrapper
                     case "reset": case "reset_bolts": case "refresh_weld": case "clear_ui_props": case "invoke_instance_create":
                         break;
                     case "work_transform":
-                        var wt = WT(o);
+                        var wt = o.Props.GetOrCreate("work_transform");
                         foreach (var w in (DObject)kv.Value) wt[w.Key] = Deep(w.Value);
-                        o.Props["work_transform"] = wt;
                         break;
                     case "ui_props":
                         if (p.GetBool("clear_ui_props") || o.Props.GetDObject("ui_props", null) == null) o.Props["ui_props"] = Deep(kv.Value);
@@ -216,8 +215,7 @@ namespace IFWrapper
 
         public static void setSceneCurs(IntPtr ids, int n)
         {
-            var a = new long[n];
-            if (n > 0) System.Runtime.InteropServices.Marshal.Copy(ids, a, 0, n);
+            var a = Ids(ids, n);
             var scene = n > 0 ? objScene(a[0]) : focusedScene();
             s_doc.Selection[scene] = a.Where(id => Live(id) != null).ToList();
         }
@@ -308,7 +306,7 @@ namespace IFWrapper
             return new Plane(new Mat43(x, z.Cross(x), z, p0));
         }
 
-        public static Plane getCutPlaneW(long id) { var pl = getCutPlane(id); return pl == null ? null : ObjW(O(id)) * pl; }
+        public static Plane getCutPlaneW(long id) { return ObjW(O(id)) * getCutPlane(id); }
 
         public static void setCutPlane(long id, Plane pl)
         {

@@ -1,5 +1,3 @@
-using System;
-
 namespace IxmeNia.Geometry {
     /// <summary>
     /// 3d line from V0 to V1; a zero length means "no line".

@@ -58,11 +58,6 @@ namespace IxmeNia.UI
             set { DefaultBoltLength = Utils.ToDouble(value, 0); }
         }
 
-        public override void ClearPlaceholder()
-        {
-            Placeholder = 0.0;
-        }
-
         private void RefreshBoltLengths()
         {
             if (!Define.IS_RUNTIME) return;

@@ -42,11 +42,6 @@ namespace IxmeNia.UI
             set { DefaultBoltStandard = value as string; }
         }
 
-        public override void ClearPlaceholder()
-        {
-            Placeholder = "";
-        }
-
         public void RefreshBoltStandards()
         {
             if (!Define.IS_RUNTIME) return;

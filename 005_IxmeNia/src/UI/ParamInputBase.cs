@@ -44,7 +44,7 @@ namespace IxmeNia.UI
         /// </summary>
         protected virtual string PlaceholderText
         {
-            get { return m_placeholder as string; }
+            get { return m_placeholder == null ? null : m_placeholder.ToString(); }
         }
 
         protected override void WndProc(ref Message m)

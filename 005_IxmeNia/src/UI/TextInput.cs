@@ -15,11 +15,6 @@ namespace IxmeNia.UI
             set { Text = value ?? ""; }
         }
 
-        protected override string PlaceholderText
-        {
-            get { return Placeholder == null ? null : Placeholder.ToString(); }
-        }
-
         public override void SetParameter(object value)
         {
             Value = Utils.ToStr(value);

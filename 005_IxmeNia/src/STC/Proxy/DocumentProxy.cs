@@ -192,8 +192,8 @@ namespace IxmeNia.STC.Proxy
             return view;
         }
         /// <summary>
-        /// Returns false when the scene cannot be saved; a view that cannot be prepared throws, as
-        /// an empty path does.
+        /// Returns false when the scene or any view cannot be prepared; an empty path throws
+        /// instead.
         /// </summary>
         public bool Save(string path)
         {
@@ -218,8 +218,8 @@ namespace IxmeNia.STC.Proxy
                     phaseArray.Add(phaseProps);
                 }
             }
-            // Every view is prepared before any is saved, so a view that cannot be prepared throws
-            // before any view properties are built.
+            // Every view is prepared before any is saved, so a single failure returns false before
+            // any view properties are built.
             foreach (ViewProxyImpl view in m_views)
             {
                 if (!view.PrepareForSave())
