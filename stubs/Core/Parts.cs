@@ -36,14 +36,14 @@ namespace IFWrapper
         {
             var pts = WorldPoints(o);
             var wt = WT(o);
-            Func<string, OS, OS> side = (k, def) => (OS)wt.GetSByte(k, o.Props.GetSByte(k, (sbyte)def));
+            Func<string, OS, OS> side = (k, def) => (OS)wt.GetSByte(k, (sbyte)def);
             Func<string, Vec3> end = i => new Vec3(wt.GetDouble("dx" + i), wt.GetDouble("dy" + i), wt.GetDouble("dz" + i));
             var prf = Catalogue.Profile(o.Props.GetString("profile", null));
             if (prf != null && pts.Length == 2)
                 return PartGeometry.Beam(pts[0], pts[1], prf, WorkW(o), wt.GetDouble("rot_angl"), side("rot_base", OS.TOP),
                     side("offset_h_base", OS.NONE), wt.GetDouble("offset_h"), side("offset_v_base", OS.NONE), wt.GetDouble("offset_v"), end("0"), end("1"));
             double t = o.Props.GetDouble("thickness");
-            return t > 0 && pts.Length >= 3 ? PartGeometry.Plate(pts, t, side("offset_h_base", OS.NONE), wt.GetDouble("offset_h", o.Props.GetDouble("offset_h"))) : null;
+            return t > 0 && pts.Length >= 3 ? PartGeometry.Plate(pts, t, side("offset_h_base", OS.NONE), wt.GetDouble("offset_h")) : null;
         }
 
         // A beam's matrix is its own frame: Z along its axis from its first point, Y to its top, X to its front.

@@ -133,16 +133,6 @@ namespace IxmeNia.Tests.Geometry {
         }
 
         [Fact]
-        public void Circle2D_IsEmptyOnlyAfterClear() {
-            var c = new Circle2D { Origin = new Vec2(1, 1), Radius = 2 };
-            Assert.False(c.IsEmpty());
-            c.Clear();
-            Assert.True(c.IsEmpty());
-            Assert.Equal(Vec2.ZERO, c.Origin);
-            AssertBox(new[] { 0, 0, 0, 0.0 }, c.BoundBox);
-        }
-
-        [Fact]
         public void Arc2D_DistanceToClockwiseArc() {
             var arc = new Arc2D();
             arc.SetWithPoint(Vec2.ClockRad(1) * 10, Vec2.ClockRad(0.5) * 10, Vec2.ClockRad(0) * 10);

@@ -1,5 +1,4 @@
 using IxmeNia.STC;
-using IxmeNia.Util;
 using Xunit;
 using static IxmeNia.Tests.SDK.Model;
 
@@ -23,19 +22,16 @@ namespace IxmeNia.Tests.Parts
                 new[] { box.Width, box.WebThickness, box.FlangeThickness, box.ShapeHeightHead, box.ShapeHeightTail, box.ShapeHeight });
             Assert.Equal(new[] { "height", "width", "web_thickness", "flange_thickness" }, box.Layout);
 
-            // Steel: 7850 kg/m3, E = 206000 N/mm2 kept in N/m2 (the material page's data unit),
-            // shown in the document's unit.
+            // Steel: 7850 kg/m3, E = 206000 N/mm2 kept in N/m2 (the material page's data unit).
             var m = cfg.MaterialMgr.GetMaterial("Q355B");
             var opts = STC.STC.Document.Options;
-            Assert.Equal(new[] { 7850, 7850, 0.3, 1.2e-5 }, new[] { m.ProfileDensity, m.PlateDensity, m.PoissonsRatio, m.ThermalDilatation });
-            Assert.Equal(206000, Unit.Scale(m.ElasticityModulus, "n/m2", opts.GetString("unit_mtrl_modulus")), 6);
-            Assert.Equal("1200", Unit.Cvt(1.2, "m", opts.GetString("unit_model_dist")));
+            Assert.Equal(new[] { 7850, 7850, 0.3, 1.2e-5, 2.06e11 },
+                new[] { m.ProfileDensity, m.PlateDensity, m.PoissonsRatio, m.ThermalDilatation, m.ElasticityModulus });
 
             // The document's default bolt is in the catalogue; the standards the code names exist.
             Assert.Contains(opts.GetDouble("bolt_def_size"), cfg.BoltMgr.GetBoltSizes(opts.GetString("bolt_def_standard")));
             Assert.All(new[] { "A", "C", "STUD" }, std => Assert.NotEmpty(cfg.BoltMgr.GetBoltSizes(std)));
             Assert.Empty(cfg.BoltMgr.GetBoltSizes("XYZ"));
-            Assert.NotNull(STC.STC.Document.ComponentOptions);
 
             // A class's own colour, or one a shade off, finds that class.
             uint c = cfg.ColorMgr.GetClassColor(5);

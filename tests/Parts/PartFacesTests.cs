@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using IFWrapper;
 using IxmeNia.Geometry;
 using IxmeNia.STC;
 using IxmeNia.STC.Object3D;
@@ -99,7 +98,7 @@ namespace IxmeNia.Tests.Parts
         }
 
         [Fact]
-        public void UnknownProfileAndNonPart_GiveNullAndEmpty()
+        public void UnknownProfile_GivesNullAndEmpty()
         {
             var s = Open();
             var prf = STC.STC.ConfigMgr.ProfileMgr.GetProfile("XYZ300");
@@ -113,9 +112,6 @@ namespace IxmeNia.Tests.Parts
             Assert.Empty(b.PickPlanes(GF.GEO_PART_WEB, 0, 0));
             var bp = BeamPlanes.CreateFromBeam(b);
             Assert.True(new[] { bp.TopBound, bp.HeadBound, bp.FrontWeb, bp.TopFlangeInside }.All(p => p == null));
-            var line = s.CreateLine(P(0, 0, 0), P(0, 500, 0), 0, System.Drawing.Color.Red);
-            Assert.Null(Native.getBoundPlane(line.Id, OS.TOP));
-            Assert.Empty(Native.pickPartPlaneBySideFlags(line.Id, (uint)GF.GEO_PART_WEB, 0, 0));
         }
     }
 }

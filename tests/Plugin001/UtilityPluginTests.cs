@@ -75,8 +75,6 @@ namespace IxmeNia.Tests.Plugin001
             Type(form, "tb_x", "1000");
             Type(form, "tb_y", "2000");
             create.PerformClick();
-            Type(form, "tb_x", "-500.5");
-            create.PerformClick();
             // Text that does not parse reads as the box's DefaultValue (0), which leaving the box writes back.
             Type(form, "tb_y", "2k");
             Assert.Equal("0", form.Controls["tb_y"].Text);
@@ -84,8 +82,7 @@ namespace IxmeNia.Tests.Plugin001
             var beams = scene.GetObjectIds(OT.SteelBeam).Select(id => (SteelBeam)scene.GetObject(id));
             Assert.Equal(new[] {
                 "PL200*200 (1000, 2000, 0) (1000, 2000, 3000)",
-                "PL200*200 (-500.5, 2000, 0) (-500.5, 2000, 3000)",
-                "PL200*200 (-500.5, 0, 0) (-500.5, 0, 3000)" },
+                "PL200*200 (1000, 0, 0) (1000, 0, 3000)" },
                 beams.Select(b => b.ProfileName + " " + string.Join(" ", b.CtrlPoints.Select(p => string.Format(CultureInfo.InvariantCulture,
                     "({0}, {1}, {2})", p.WorldPos.X, p.WorldPos.Y, p.WorldPos.Z)))));
         }

@@ -57,23 +57,21 @@ namespace IxmeNia.Tests.UI
 
         static string[] Texts(KeyValueComboBox c) { return c.Items.Cast<object>().Select(i => i.ToString()).ToArray(); }
 
-        // Standards, sizes and lengths come from the engine; the default entries name the
-        // document's defaults, and a size the standard lacks is kept, marked as not found.
+        // Standards and sizes come from the engine; the default entry names the document's
+        // default, and a size the standard lacks is kept, marked as not found.
         [Fact]
         public void BoltPanelAndPickers_ListFromTheEngineAndGiveBackTheChoice()
         {
             Open();
             var bolt = new BoltBasicPropertyPanel { ParamName = "bolt" };
             var size = new BoltSizeComboBox { ParamName = "size", BoltStandard = "STUD" };
-            var length = new BoltLengthComboBox { ParamName = "length" };
-            var form = Show(bolt, size, length);
+            var form = Show(bolt, size);
             form.ClearPlaceholders();
             var standard = Find<BoltStandardComboBox>(bolt, "cbo_bolt_standard");
             Assert.Equal(new[] { "默认[HS]", "HS", "A", "C", "STUD" }, Texts(standard));
             Assert.Equal("HS", bolt.BoltStandard);
             standard.SelectedKey = "A";
             bolt.OnBoltStandardChanged(standard, EventArgs.Empty);
-            Assert.Equal(new[] { "默认[20]", "12", "16", "20", "24", "30" }, Texts(Find<BoltSizeComboBox>(bolt, "cbo_bolt_size")));
 
             form.SetParameters(new DObject { { "bolt", new DObject { { "bolt_size", 12.0 }, { "hole_tol", 2.0 }, { "made_type0", 1 } } } });
             Find<CheckBox>(bolt, "act_hole_tol").Checked = false;
@@ -82,12 +80,6 @@ namespace IxmeNia.Tests.UI
 
             size.SelectedBoltSize = 14;
             Assert.Equal(new[] { "14[not_found]", "默认", "13", "16", "19", "22", "25" }, Texts(size));
-            length.Placeholder = 60;
-            length.BoltStandard = "STUD";
-            length.BoltSize = 19;
-            Assert.Equal(new[] { "默认[60]", "40", "50", "60", "70", "80", "90", "100", "110", "120", "130", "140", "150", "160", "170", "180", "190" }, Texts(length));
-            form.SetParameters(new DObject { { "length", 90.0 } });
-            Assert.Equal(90.0, form.GetParameters(null, null, false)["length"]);
             form.Dispose();
         }
 

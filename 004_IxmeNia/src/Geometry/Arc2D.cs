@@ -186,10 +186,29 @@ namespace IxmeNia.Geometry
         {
             double tmpRadian = (pt - m_origin).ClockRad();
 
-            // Angle from the begin point to pt, measured the way the arc turns (clockwise when
-            // end < begin), brought into [0, 2π) and compared with the sweep.
-            double turn = ((tmpRadian - m_beginRad) * (m_endRad < m_beginRad ? -1 : 1)) % (Math.PI * 2);
-            bool   outOfScope = (turn < 0 ? turn + Math.PI * 2 : turn) > Math.Abs(m_endRad - m_beginRad);
+            bool   outOfScope = false;
+            // C# % keeps the sign of the dividend, so negative angles stay negative after this.
+            double beginRad  = m_beginRad % (Math.PI * 2);
+            double endRad    = m_endRad   % (Math.PI * 2);
+            // SetWithPoint can shift begin a full turn out of (-π, π]: turn pt's angle into the arc's range.
+            if (tmpRadian > Math.Max(beginRad, endRad)) tmpRadian -= Math.PI * 2;
+            else if (tmpRadian < Math.Min(beginRad, endRad)) tmpRadian += Math.PI * 2;
+
+            if (endRad > beginRad)
+            {
+                if (tmpRadian < beginRad || tmpRadian > endRad) outOfScope = true;
+            }
+            else if (endRad < beginRad)
+            {
+                // end < begin: the arc turns clockwise from begin down to end.
+                if (tmpRadian > beginRad || tmpRadian < endRad) outOfScope = true;
+            }
+            else
+            {
+                // Equal reduced angles, which includes a whole multiple of a full turn, fall back
+                // to endpoint distance.
+                outOfScope = true;
+            }
 
             if (outOfScope)
             {

@@ -200,18 +200,6 @@ namespace IxmeNia.Geometry
             return Math.Abs(m_radius - (pt - m_origin).Length);
         }
 
-        public override bool IsEmpty()
-        {
-            return m_radius <= 0;
-        }
-
-        public override void Clear()
-        {
-            m_origin = Vec2.ZERO;
-            m_radius = 0;
-            m_bboxDirty = true;
-        }
-
         /// <summary>
         /// 重建包围盒
         /// </summary>

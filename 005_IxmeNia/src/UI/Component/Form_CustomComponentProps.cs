@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using native = IFWrapper.Native;
 
 namespace IxmeNia.UI.Component
 {
@@ -139,13 +140,12 @@ namespace IxmeNia.UI.Component
                 }
             }
 
-
             // 修改被选准构件
-            var sceneId = IFWrapper.Native.focusedScene();
-            var eventId = IFWrapper.Native.sceneRvtId(sceneId);
+            var sceneId = native.focusedScene();
+            var eventId = native.sceneRvtId(sceneId);
             // Every change up to endRvtQueue is grouped under this scene's event id as one
             // undoable step.
-            IFWrapper.Native.beginRvtQueue(eventId);
+            native.beginRvtQueue(eventId);
             foreach (var obj in comps)
             {
                 var inst = obj as STC.Object3D.CustomComponent;
@@ -166,12 +166,12 @@ namespace IxmeNia.UI.Component
             foreach (var obj in comps)
             {
 
-                IFWrapper.Native.refreshCompNow(obj.Id);
+                native.refreshCompNow(obj.Id);
             }
             // The scene is reassembled once, after every refresh and before the queue closes, so
             // it is inside the same undo step.
-            IFWrapper.Native.reassembleScene(sceneId);
-            IFWrapper.Native.endRvtQueue(eventId);
+            native.reassembleScene(sceneId);
+            native.endRvtQueue(eventId);
         }
         #endregion 重载
 

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using native = IFWrapper.Native;
 
 namespace IxmeNia.UI.Component
 {
@@ -137,13 +138,12 @@ namespace IxmeNia.UI.Component
                 }
             }
 
-
             // 修改被选准构件
-            var sceneId = IFWrapper.Native.focusedScene();
-            var eventId = IFWrapper.Native.sceneRvtId(sceneId);
+            var sceneId = native.focusedScene();
+            var eventId = native.sceneRvtId(sceneId);
             // Edits, refreshes and reassembly up to endRvtQueue form one undoable batch for this
             // scene.
-            IFWrapper.Native.beginRvtQueue(eventId);
+            native.beginRvtQueue(eventId);
             foreach (var obj in comps)
             {
                 var inst = obj as STC.Object3D.DetailComponent;
@@ -165,12 +165,12 @@ namespace IxmeNia.UI.Component
             foreach (var obj in comps)
             {
 
-                IFWrapper.Native.refreshCompNow(obj.Id);
+                native.refreshCompNow(obj.Id);
             }
             // One reassembly after all refreshes, still inside the queue, keeps it in the same
             // undo step.
-            IFWrapper.Native.reassembleScene(sceneId);
-            IFWrapper.Native.endRvtQueue(eventId);
+            native.reassembleScene(sceneId);
+            native.endRvtQueue(eventId);
         }
         #endregion 重载
 
