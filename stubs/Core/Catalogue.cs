@@ -104,6 +104,7 @@ namespace IFWrapper
             switch (key)
             {
                 case "type": return m.Type;
+                case "alias_name1": case "alias_name2": case "alias_name3": return "";
                 case "profile_density": case "plate_density": return m.Density;
                 case "modulus_of_elasticity": return m.E;
                 case "poissons_ratio": return m.Nu;

@@ -170,6 +170,7 @@ namespace IFWrapper
         static string Text(object v)
         {
             if (v is Vec3) { var p = (Vec3)v; return "(" + Text(p.X) + " " + Text(p.Y) + " " + Text(p.Z) + ")"; }
+            if (v is Plane) return Text(((Plane)v).Matrix);
             if (v is Mat43) { var m = (Mat43)v; return string.Join(" ", new object[] { m.X, m.Y, m.Z, m.Pos }.Select(Text)); }
             if (v is System.Collections.IEnumerable && !(v is string)) return string.Join(" ", ((System.Collections.IEnumerable)v).Cast<object>().Select(Text));
             return Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);

@@ -279,16 +279,23 @@ namespace IFWrapper
         {
             var map = new Dictionary<long, long>();
             foreach (var o in ids.Except(excludeIds ?? new long[0]).Select(Live).Where(o => o != null))
-            {
-                var c = New(o.Scene, o.Type);
-                var guid = c.Props["guid"];
-                c.Props = (DObject)Deep(o.Props);
-                c.Props["guid"] = guid;
-                c.Props["mat_obj"] = ParentW(o).Inverse() * tf * ObjW(o);
-                SetCtrlPoints(c, CtrlIds(o).Select(Pos).ToArray(), null);
-                map[o.Id] = c.Id;
-            }
+                map[o.Id] = Copy(o, ParentW(o).Inverse() * tf * ObjW(o)).Id;
             return map;
+        }
+
+        // A copy with its control points and what belongs to it (a group's bolts, a component's
+        // parts), which keep their places in its frame.
+        static Obj Copy(Obj o, Mat43 matObj)
+        {
+            var c = New(o.Scene, o.Type);
+            var guid = c.Props["guid"];
+            c.Props = (DObject)Deep(o.Props);
+            c.Props["guid"] = guid;
+            c.Props["mat_obj"] = matObj;
+            SetCtrlPoints(c, CtrlIds(o).Select(Pos).ToArray(), null);
+            foreach (var ch in LiveObjs.Where(x => x.Ref("parent") == o.Id).ToList())
+                Copy(ch, MatOf(ch.Props, "mat_obj")).Props["parent"] = c.Id;
+            return c;
         }
 
         public static Dictionary<long, long> copyCurObjs(Mat43 tf, long[] excludeIds, bool cloneRefs, bool repairRef, bool occTest, bool boltDistTest, bool viewClipBoxTest)

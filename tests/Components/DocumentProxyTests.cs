@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using IxmeNia.Geometry;
 using IxmeNia.STC;
 using IxmeNia.STC.Proxy;
 using IxmeNia.STC.Proxy.Object3D;
@@ -38,6 +39,7 @@ namespace IxmeNia.Tests.Components
             view.Name = "plan";
             view.DepthDown = 100;
             view.WorkAreaMax = P(6000, 4000, 0);
+            view.ViewPlane = new Plane(P(0, 0, 3000), P(0, 0, 1));
             // Each kind with the number of control points it needs.
             var kinds = new Dictionary<OT, int> { { OT.SteelBeam, 2 }, { OT.ConcreteBeam, 2 }, { OT.ConcretePadFoot, 2 }, { OT.SteelPlate, 3 },
                 { OT.ConcreteSlab, 3 }, { OT.SteelPolyBeam, 2 }, { OT.ConcreteStripBeam, 2 }, { OT.ConcretePanel, 2 }, { OT.AuxiliaryPoint, 0 },
@@ -80,6 +82,7 @@ namespace IxmeNia.Tests.Components
             Assert.Equal(new[] { "P-7", "Hall 3", "first" }, new[] { "proj_no", "proj_name", "remark0" }.Select(k => file["/proj_info/" + k]));
             Assert.Equal("roof", file["/phase/0/name"]);
             Assert.Equal("plan", file["/views/0/name"]);
+            Assert.EndsWith("(0 0 1) (0 0 3000)", file["/views/0/viewplane"]);
             foreach (var kv in objs)
             {
                 Assert.Equal(((short)kv.Key).ToString(), Saved(file, kv.Value, "obj_type"));

@@ -35,6 +35,15 @@ namespace IxmeNia.Tests.Parts
             map = s.CloneFocusedObjects(Mat43.T(P(0, 0, 500)), new[] { b.Id }, false, false, false, false, false);
             Assert.Equal(new[] { pl.Id }, map.Keys);
             Assert.Equal(new[] { P(0, 0, 500), P(400, 0, 500), P(0, 300, 500) }, Pts(s, map[pl.Id]));
+
+            // A bolt group's copy has the same 2 x 3 bolts, moved with it.
+            var g = s.CreateBoltGroup(b, pl, P(50, 0, 0), P(50, 100, 0));
+            g.ArrayStrideX = new[] { 0.0, 80 };
+            g.ArrayStrideY = new[] { 0.0, 60, 60 };
+            g.RefreshBolts();
+            var gc = (BoltGroup)s.GetObject(s.CloneObject(g.Id, tf, null, false, false, false, false, false)[g.Id]);
+            Assert.Equal(6, g.Bolts.Length);
+            Assert.Equal(g.Bolts.Select(x => tf * x.WorldMatrix.Pos), gc.Bolts.Select(x => x.WorldMatrix.Pos));
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using ChangeProfileInnerPlate;
 using IFWrapper;
 using IxmeNia.Geometry;
 using IxmeNia.STC.Object3D;
+using IxmeNia.STC.Plugins;
 using IxmeNia.Util;
 using Xunit;
 using static IxmeNia.Tests.SDK.Model;
@@ -92,6 +93,19 @@ namespace IxmeNia.Tests.Plugin002
                 new object[] { S(up.CtrlPoints[0].WorldPos), up.BoltStandard, up.BoltSize, up.StudLength, up.CircleCount, up.CircleDiameter, up.CutLength });
             // 28 less two pads and their welds, plus the stud group: nothing left over from earlier runs.
             Assert.Equal(25, c.Children.Length);
+        }
+
+        [Fact]
+        public void NamedPreset_BuildsWithItsValues()
+        {
+            // The creator places the component at the beam's start, with the preset's values (the form's save layout).
+            var scene = Open();
+            Plugin.SaveDocumentData("heavy", new DObject { { "common_props", new DObject { { "comp_class", 7 } } },
+                { ParamNames.PARAM_INNER_PROPS, new DObject { { "thickness", 25.0 } } } });
+            var beam = scene.CreateSteelBeam(Box, P(0, 0, 0), P(6000, 0, 0));
+            var c = (DetailComponent)new DetailComponentCreator { MainId = beam.Id }.CreateComponent(Plugin.Guid, "heavy");
+            Assert.Equal(7, c.CommonProps.GetInt("comp_class"));
+            Assert.Equal("PL25*328 (0 -137 0) (0 137 0)", Child<SteelBeam>(c, "inner_plate").ProfileName + " " + Pts(Child<SteelBeam>(c, "inner_plate")));
         }
 
         [Fact]

@@ -102,10 +102,12 @@ namespace IxmeNia.Tests.UI
             var scene = Open();
             var inst = (DetailComponent)new DetailComponentCreator { MainId = scene.CreateSteelBeam(H, P(0, 0, 0), P(4000, 0, 0)).Id }.CreateComponent(Guid.NewGuid());
             inst.OffsetX = 25;
+            inst.PositionSide = Define.CompDetailPos.RESERVED;
             var panel = new DetailComponentCommonPanel();
             var form = Show(panel);
             panel.SetParameter(inst.CommonProps);
             Assert.Equal(25.0, Find<DoubleInput>(panel, "tb_offset_x").Value);
+            Assert.True(Find<CheckBox>(panel, "chb_pos_side_prf_center").Checked);
             Find<DoubleInput>(panel, "tb_offset_y").Value = 40;
             panel.SetParameter(new DObject { { "comp_pos_side", 5 } });
 

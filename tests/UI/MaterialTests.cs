@@ -30,6 +30,9 @@ namespace IxmeNia.Tests.UI
                 var steel = tree.Nodes[0];
                 Assert.Equal(new[] { "Q235B", "Q355B", "SN490B", "SN490YB" }, Texts(steel.Nodes));
                 Assert.Equal("Q355B", tree.SelectedNode.Text);
+                // The page shows the engine's values, in the document's units.
+                Assert.Equal(new[] { 7850, 7850, 206000, 0.3, 1.2e-5 }, new[] { "profile_density", "plate_density", "modulus_of_elasticity",
+                    "poissons_ratio", "thermal_dilatation" }.Select(k => double.Parse(Find<DoubleInput>(dlg, "tb_" + k).Text, System.Globalization.CultureInfo.InvariantCulture)));
 
                 var filter = All(dlg).OfType<TextBox>().Single(t => t.Dock == DockStyle.Top);
                 filter.Text = "sn*y?";
@@ -49,11 +52,11 @@ namespace IxmeNia.Tests.UI
                 Assert.Equal(new[] { "Q235B", "Q355B", "Q390", "SN490B", "SN490YB" }, Texts(steel.Nodes).OrderBy(t => t));
 
                 var density = Find<DoubleInput>(dlg, "tb_profile_density");
-                density.Value = 7850;
+                density.Value = 7800;
                 tree.SelectedNode = steel.Nodes[0];
-                Assert.NotEqual(7850.0, density.Value);
-                tree.SelectedNode = made;
                 Assert.Equal(7850.0, density.Value);
+                tree.SelectedNode = made;
+                Assert.Equal(7800.0, density.Value);
                 dlg.DialogResult = DialogResult.OK;
             });
             Assert.Equal("Q390", material.Value);

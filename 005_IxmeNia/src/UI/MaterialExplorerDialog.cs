@@ -1,5 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
+using IFWrapper;
+using IxmeNia.Util;
 
 namespace IxmeNia.UI
 {
@@ -23,7 +25,7 @@ namespace IxmeNia.UI
             ShowInTaskbar = false;
 
             m_tree.propsPage = m_page;
-            m_tree.onSelectChange = (oldNode, newNode) => m_page.node = newNode as MtrlTree_Mtrl;
+            m_tree.onSelectChange = (oldNode, newNode) => m_page.node = WithEngineValues(newNode as MtrlTree_Mtrl);
             m_tree.nodeMouseDoubleClick = e => { if (e.Node is MtrlTree_Mtrl) DialogResult = DialogResult.OK; };
             m_tree.LabelEdit = true;
             m_tree.BeforeLabelEdit += (s, e) => e.CancelEdit = !(e.Node is MtrlTree_Mtrl);
@@ -51,6 +53,22 @@ namespace IxmeNia.UI
             Controls.Add(split);
             Controls.Add(buttons);
             split.SplitterDistance = 220;
+        }
+
+        // The tree lists the engine's materials by name and type only: a material's values are
+        // read from the engine when it is first shown, and leave it unmodified.
+        private static MtrlTree_Mtrl WithEngineValues(MtrlTree_Mtrl node)
+        {
+            if (node == null || node.modified || node.props.ContainsKey("profile_density")) return node;
+            var values = new DObject();
+            foreach (var key in new[] { "alias_name1", "alias_name2", "alias_name3", "profile_density", "plate_density",
+                "modulus_of_elasticity", "poissons_ratio", "thermal_dilatation" })
+            {
+                values[key] = Native.materialProp(node.name, key);
+            }
+            node.modify(values);
+            node.modified = false;
+            return node;
         }
 
         /// <summary>

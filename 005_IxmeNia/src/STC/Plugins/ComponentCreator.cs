@@ -111,6 +111,8 @@ namespace IxmeNia.STC.Plugins
             // If creation failed (the base implementation returns -1), the object lookup gives
             // null and the method returns null, but the queue is still closed.
             ComponentBase inst = STC.Document.GetObject(objID) as ComponentBase;
+            // The given props then set up the new component, which is rebuilt with them.
+            if (InitializeComponent(inst, compProps)) Native.refreshCompNow(objID);
             Native.endRvtQueue(rvt);
             return inst;
         }

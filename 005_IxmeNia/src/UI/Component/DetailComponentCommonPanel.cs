@@ -159,10 +159,10 @@ namespace IxmeNia.UI.Component
                     case "comp_pos_side":
                         foreach (var c in m_posSideChecks)
                         {
-                            // The match is on text, so the incoming value must convert to exactly
-                            // the box's ParamName string (for example "5" checks prf_top). Any
-                            // other value leaves every box unchecked.
-                            c.Checked = (c.ParamName == Utils.ToStr(kv.Value));
+                            // The value's number, written out, must match the box's ParamName
+                            // (for example 5 checks prf_top). Any other value leaves every box
+                            // unchecked.
+                            c.Checked = (c.ParamName == Utils.ToStr(Utils.ToInt(kv.Value)));
                         }
                         break;
                 }
