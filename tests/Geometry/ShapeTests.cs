@@ -140,6 +140,12 @@ namespace IxmeNia.Tests.Geometry {
             Assert.Equal(2, arc.DistanceTo(Vec2.ClockRad(0.5) * 12), 9);
             // Off the arc the nearer end counts: angle 2 is nearest the begin point at angle 1.
             Assert.Equal((Vec2.ClockRad(2) - Vec2.ClockRad(1)).Length * 10, arc.DistanceTo(Vec2.ClockRad(2) * 10), 9);
+            // Wider than half a turn across the seam (0° -> 250° counter-clockwise): 270° lies past
+            // the end, 200° inside the sweep.
+            Func<double, Vec2> p = deg => Vec2.ClockRad(deg * Math.PI / 180) * 10;
+            arc.SetWithPoint(p(0), p(135), p(250));
+            Assert.Equal((p(250) - new Vec2(0, -5)).Length, arc.DistanceTo(new Vec2(0, -5)), 9);
+            Assert.Equal(5, arc.DistanceTo(p(200) * 0.5), 9);
         }
 
         class Near : IEqualityComparer<double> {

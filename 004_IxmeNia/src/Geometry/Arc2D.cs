@@ -189,7 +189,7 @@ namespace IxmeNia.Geometry
             bool   outOfScope = false;
             // C# % keeps the sign of the dividend, so negative angles stay negative after this.
             double beginRad  = m_beginRad % (Math.PI * 2);
-            double endRad    = m_endRad   % (Math.PI * 2);
+            double endRad    = m_endRad - (m_beginRad - beginRad); // same whole turns as begin
             // SetWithPoint can shift begin a full turn out of (-π, π]: turn pt's angle into the arc's range.
             if (tmpRadian > Math.Max(beginRad, endRad)) tmpRadian -= Math.PI * 2;
             else if (tmpRadian < Math.Min(beginRad, endRad)) tmpRadian += Math.PI * 2;
