@@ -75,9 +75,9 @@ namespace IxmeNia.STC.Object3D
 
                 if (m_subsDirty)
                 {
-                    // If m_props is null or lacks "subs", _ids stays null and the length check
-                    // below throws.
-                    long[] _ids = null;
+                    // If m_props is null or lacks "subs", _ids stays empty and an empty array is
+                    // returned.
+                    long[] _ids = new long[0];
 
                     if (m_props != null)
                     {
