@@ -16,6 +16,9 @@ namespace IxmeNia.Tests.SDK
             var beam = s.CreateSteelBeam(H, P(0, 0, 0), P(3000, 0, 0));
             var plate = s.CreateSteelPlate(new[] { P(0, 0, 0), P(200, 0, 0), P(200, 100, 0) }, 10, Define.ObjectSide.LEFT);
             Assert.Equal(Define.ObjectSide.LEFT, plate.OffsetSide);
+            plate.OffsetSide = Define.ObjectSide.MIDDLE;
+            plate.Flush();
+            Assert.Equal(Define.ObjectSide.MIDDLE, plate.OffsetSide);
             Assert.Equal(Define.SpaceAxis.NEGATIVE_Y, s.CreateAutoWeld(beam, plate, Define.SpaceAxis.NEGATIVE_Y).AutoWeldPosition);
         }
 

@@ -46,6 +46,7 @@ namespace IxmeNia.STC.Object3D
                         value = Define.ObjectSide.RIGHT; break;
 
                     case Define.ObjectSide.LEFT:
+                    case Define.ObjectSide.MIDDLE:
                     case Define.ObjectSide.RIGHT:
                     case Define.ObjectSide.NONE:
                         break;
