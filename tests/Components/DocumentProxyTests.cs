@@ -103,6 +103,9 @@ namespace IxmeNia.Tests.Components
             Assert.Equal(plate.Id.ToString(), Saved(file, bolts, "subs"));
             Assert.Equal(beam.Id.ToString(), Saved(file, weld, "main"));
             Assert.Equal(objs[OT.ConcreteBeam].Id.ToString(), Saved(file, objs[OT.CastUnit], "main_id"));
+            // Equal depths up and down, as a new view has them, are a valid range.
+            view.DepthDown = view.DepthUp;
+            Assert.True(doc.Save(Temp("proxy.txt")));
         }
     }
 }

@@ -70,11 +70,11 @@ namespace IxmeNia.STC.Proxy {
 
         /// <summary>
         /// Rejects views whose depth range or work area is degenerate. Both checks need at least
-        /// one unit of separation, so depth 500 up and 500.4 down throws. The exception carries the
+        /// one unit of extent, so depth 0.5 up and 0.4 down throws. The exception carries the
         /// view name.
         /// </summary>
         public virtual bool PrepareForSave() {
-            if(Math.Abs(m_depthUp - m_depthDown) < 1.0) {
+            if(m_depthUp + m_depthDown < 1.0) {
                 throw new Exception(String.Format("ViewProxy[{0}]: DepthUp and DepthDown are too close", m_name));
             }
             // The work area corners are compared in view-plane 2D coordinates, so two 3D points
