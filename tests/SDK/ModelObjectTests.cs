@@ -96,6 +96,9 @@ namespace IxmeNia.Tests.SDK
             var plate = Plate(s);
             Assert.Equal(H, beam.ProfileName);
             Assert.True(s.CreateBeamCutter(beam, H, P(0, 0, 0), P(100, 0, 0)).IsCutter);
+            // The id of a plain plate is not turned into a cutter; a new one is made.
+            Assert.NotSame(plate, s.GetOrCreatePlateCutter(plate.Id, beam, new Plane(P(0, 0, 0), Vec3.AXIS_Z), new Plane(P(0, 0, 10), Vec3.AXIS_Z), Sides(P(0, 0, 0))));
+            Assert.False(plate.IsCutter);
 
             var grp = s.CreateBoltGroup(beam, plate, P(50, 0, 0), P(50, 100, 0));
             Assert.Same(beam, grp.Main);
@@ -110,6 +113,8 @@ namespace IxmeNia.Tests.SDK
 
             var weld = s.CreatePolyWeld(beam, plate, new[] { P(0, 0, 0), P(100, 0, 0) });
             Assert.Same(plate, weld.Sub);
+            // A slanted auto weld still gets a frame of unit axes.
+            Assert.Equal(1, s.CreateAutoWeld(beam, plate, P(1, 0, 1)).WorldMatrix.Y.Length, 6);
             var link = s.GetOrCreatePreBuiltLink(-1, beam, plate, Define.DetailConnectType.CUT);
             Assert.Same(beam, link.Main);
             s.RefreshPrebuilts();

@@ -142,7 +142,7 @@ namespace IxmeNia.STC
         {
             // Passing null points sends null args, matching the parameterless overload.
             DObject args = ctrlPointsW == null ? null : new DObject {
-                { "ctrl_points", ctrlPointsW },
+                { "ctrl_points_w", ctrlPointsW },
                 { "mat_obj", this.GlobalTransform }
             };
             var id = IFWrapper.Native.createObject(m_id, type, args);
@@ -621,9 +621,9 @@ namespace IxmeNia.STC
             if (id >= 0L)
             {
                 var sp = GetObject(id) as SteelPlate;
-                // The flat-plate reuse test accepts any SteelPlate with this id, without checking
-                // IsCutter.
-                if (sp != null && sp.Type == Define.ObjectType.SteelPlate)
+                // The flat-plate reuse test accepts only a SteelPlate with this id that is already
+                // a cutter.
+                if (sp != null && sp.IsCutter && sp.Type == Define.ObjectType.SteelPlate)
                 {
                     if (sp.Parent != null) { argsCommon["mat_obj"] = sp.Parent.WorldMatrix.Inverse(); }
                     sp.Modify(argsCommon);
@@ -1153,11 +1153,11 @@ namespace IxmeNia.STC
             workAxis.X = autoWeldDir.Normalize();
             // Builds a right-handed frame whose X axis is the weld direction. Z x X is used for Y
             // unless the direction is almost parallel to Z (result length at most 0.001), in which
-            // case Y x X is used. Y is not normalised here.
+            // case Y x X is used. Y is normalised here.
             var axis = Geometry.Vec3.AXIS_Z.Cross(workAxis.X);
             if (axis.Length <= 0.001) { axis = Geometry.Vec3.AXIS_Y.Cross(workAxis.X); }
             else { axis = Geometry.Vec3.AXIS_Z.Cross(workAxis.X); }
-            workAxis.Y = axis;
+            workAxis.Y = axis.Normalize();
             workAxis.Z = workAxis.X.Cross(workAxis.Y);
 
             var args = new DObject{
@@ -1216,7 +1216,7 @@ namespace IxmeNia.STC
             var axis = Geometry.Vec3.AXIS_Z.Cross(workAxis.X);
             if (axis.Length <= 0.001) { axis = Geometry.Vec3.AXIS_Y.Cross(workAxis.X); }
             else { axis = Geometry.Vec3.AXIS_Z.Cross(workAxis.X); }
-            workAxis.Y = axis;
+            workAxis.Y = axis.Normalize();
             workAxis.Z = workAxis.X.Cross(workAxis.Y);
 
             var args = new DObject{
