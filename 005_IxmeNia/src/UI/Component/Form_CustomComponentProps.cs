@@ -71,7 +71,8 @@ namespace IxmeNia.UI.Component
         {
             // 仅处理天工构件
             if (compInst == null ||
-                !(compInst is STC.Object3D.CustomComponent))
+                !(compInst is STC.Object3D.CustomComponent) ||
+                (compInst.CommonProps != null && ReferencePlugin == null))
                 return;
             // 重设属性栏
             bar_cfg.Reset();
@@ -83,8 +84,7 @@ namespace IxmeNia.UI.Component
             uiPropsCopy.CopyFrom(compInst.UIProps);
             if (compInst.CommonProps != null)
             {
-                // The entry key comes from ReferencePlugin, which is used here without a null
-                // check, unlike the other overrides.
+                // The entry key comes from ReferencePlugin, which is checked for null above.
                 uiPropsCopy[ReferencePlugin.CommonPropsName] = compInst.CommonProps;
             }
             // 更新界面
