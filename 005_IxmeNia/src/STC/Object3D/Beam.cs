@@ -165,7 +165,7 @@ namespace IxmeNia.STC.Object3D
             set
             {
                 // FRONT and TOP are folded to LEFT, and BACK and BOTTOM to RIGHT, so only LEFT,
-                // RIGHT or NONE is ever stored here; anything else throws.
+                // MIDDLE, RIGHT or NONE is ever stored here; anything else throws.
                 switch (value)
                 {
                     case Define.ObjectSide.FRONT:
@@ -175,6 +175,7 @@ namespace IxmeNia.STC.Object3D
                     case Define.ObjectSide.BOTTOM:
                         value = Define.ObjectSide.RIGHT; break;
                     case Define.ObjectSide.LEFT:
+                    case Define.ObjectSide.MIDDLE:
                     case Define.ObjectSide.RIGHT:
                     case Define.ObjectSide.NONE:
                         break;
@@ -198,7 +199,7 @@ namespace IxmeNia.STC.Object3D
             set
             {
                 // The mirror of the horizontal rule: LEFT and TOP become FRONT, RIGHT and BOTTOM
-                // become BACK, so only FRONT, BACK or NONE is stored.
+                // become BACK, so only FRONT, MIDDLE, BACK or NONE is stored.
                 switch (value)
                 {
                     case Define.ObjectSide.LEFT:
@@ -208,6 +209,7 @@ namespace IxmeNia.STC.Object3D
                     case Define.ObjectSide.BOTTOM:
                         value = Define.ObjectSide.BACK; break;
                     case Define.ObjectSide.FRONT:
+                    case Define.ObjectSide.MIDDLE:
                     case Define.ObjectSide.BACK:
                     case Define.ObjectSide.NONE:
                         break;
