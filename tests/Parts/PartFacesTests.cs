@@ -64,7 +64,7 @@ namespace IxmeNia.Tests.Parts
             Assert.Equal(new[] { "0 0 1 @200", "0 0 -1 @-184", "0 0 -1 @200", "0 0 1 @-184" }, F(bp.TopFlange, bp.TopFlangeInside, bp.BottomFlange, bp.BottomFlangeInside));
             // A box flange has no front face of its own: the outside web stands in.
             Assert.Equal(F(bp.FrontWeb), F(bp.TopFlangeFront));
-            // 002's diaphragm corner: a cross-section meets the top flange and back web inside.
+            // The inner plate's diaphragm corner: a cross-section meets the top flange and back web inside.
             Assert.Equal(P(138, 3000, 184), new Plane(P(0, 3000, 0), P(0, 1, 0)).Intersect(bp.TopFlangeInside, bp.BackWebInside));
         }
 

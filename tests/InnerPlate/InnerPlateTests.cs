@@ -10,10 +10,11 @@ using Xunit;
 using static IxmeNia.Tests.SDK.Model;
 using OS = IxmeNia.STC.Define.ObjectSide;
 
-namespace IxmeNia.Tests.Plugin002
+namespace IxmeNia.Tests.InnerPlate
 {
-    // 002 as the CAD runs it: its plug-in is registered with the engine, a detail component is placed
-    // with its tag at mid-span of a beam from (0,0,0) to (6000,0,0), and the engine runs the plug-in.
+    // The detail-component plug-in as the CAD runs it: it is registered with the engine, a detail
+    // component is placed with its tag at mid-span of a beam from (0,0,0) to (6000,0,0), and the
+    // engine runs the plug-in.
     // The box B400*300*12*16 is hollow 276 wide (webs inside at y = ±138) and 368 deep (flanges
     // inside at z = ±184); the diaphragm plane is x = 3000.
     public class InnerPlateTests

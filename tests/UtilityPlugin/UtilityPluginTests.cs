@@ -10,9 +10,9 @@ using Xunit;
 using static IxmeNia.Tests.SDK.Model;
 using OT = IxmeNia.STC.Define.ObjectType;
 
-namespace IxmeNia.Tests.Plugin001
+namespace IxmeNia.Tests.UtilityPlugin
 {
-    /// <summary>001's jobs as the host joins them: IsUtilityValid, then OnClick, then the window's button.</summary>
+    /// <summary>The utility plug-in's jobs as the host joins them: IsUtilityValid, then OnClick, then the window's button.</summary>
     public class UtilityPluginTests : IDisposable
     {
         readonly PluginMain plugin = new PluginMain();

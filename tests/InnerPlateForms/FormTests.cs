@@ -12,14 +12,15 @@ using static IxmeNia.Tests.SDK.Model;
 using static IxmeNia.Tests.UI.Ui;
 using CheckBox = IxmeNia.UI.CheckBox;
 
-namespace IxmeNia.Tests.Plugin002Forms
+namespace IxmeNia.Tests.InnerPlateForms
 {
-    // 002's properties form as the CAD opens it, through PluginMain. Components sit on a 6 m box beam
-    // B400*300*12*16 (hollow 276 wide, 368 deep); the inner plate is PL<t>*<368 - 2 * molten pool width>.
+    // The detail-component plug-in's properties form as the CAD opens it, through PluginMain.
+    // Components sit on a 6 m box beam B400*300*12*16 (hollow 276 wide, 368 deep); the inner plate
+    // is PL<t>*<368 - 2 * molten pool width>.
     public class FormTests : IDisposable
     {
         const string Box = "B400*300*12*16";
-        // The engine runs the first registered 002 plug-in; each test opens the form of a fresh one.
+        // The engine runs the first registered detail-component plug-in; each test opens the form of a fresh one.
         static readonly PluginMain Engine = Register();
         readonly PluginMain plugin = new PluginMain();
         Form_PluginMain form;
