@@ -24,7 +24,7 @@ namespace IxmeNia.STC.Object3D
             // Head and tail offsets share the "work_transform" sub-object with the rotation, shift
             // and curve settings; a missing key reads as 0.
             get { return _getPropDObject("work_transform").GetDouble("dx0", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["dx0"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["dx0"] = value; }
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace IxmeNia.STC.Object3D
         public double HeadOffsetY
         {
             get { return _getPropDObject("work_transform").GetDouble("dy0", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["dy0"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["dy0"] = value; }
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace IxmeNia.STC.Object3D
         public double HeadOffsetZ
         {
             get { return _getPropDObject("work_transform").GetDouble("dz0", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["dz0"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["dz0"] = value; }
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace IxmeNia.STC.Object3D
         public double TailOffsetX
         {
             get { return _getPropDObject("work_transform").GetDouble("dx1", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["dx1"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["dx1"] = value; }
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace IxmeNia.STC.Object3D
         public double TailOffsetY
         {
             get { return _getPropDObject("work_transform").GetDouble("dy1", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["dy1"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["dy1"] = value; }
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace IxmeNia.STC.Object3D
         public double TailOffsetZ
         {
             get { return _getPropDObject("work_transform").GetDouble("dz1", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["dz1"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["dz1"] = value; }
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace IxmeNia.STC.Object3D
         public double Rotation
         {
             get { return _getPropDObject("work_transform").GetDouble("rot_angl", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["rot_angl"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["rot_angl"] = value; }
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace IxmeNia.STC.Object3D
             set
             {
                 if (value < Define.ObjectSide.TOP || value > Define.ObjectSide.BACK) { throw new Exception("not TOP/BOTTOM/FRONT/BACK"); }
-                ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["rot_base"] = (sbyte)value;
+                m_tmpProps.GetOrCreate("work_transform")["rot_base"] = (sbyte)value;
             }
         }
 
@@ -107,7 +107,7 @@ namespace IxmeNia.STC.Object3D
             // Same stored key as HorizonOffset, so the two properties always read and write one
             // value.
             get { return _getPropDObject("work_transform").GetDouble("offset_h", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["offset_h"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["offset_h"] = value; }
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace IxmeNia.STC.Object3D
         public double HorizonOffset
         {
             get { return _getPropDObject("work_transform").GetDouble("offset_h", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["offset_h"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["offset_h"] = value; }
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace IxmeNia.STC.Object3D
         {
             // Same stored key as VerticalOffset; writing either one changes both.
             get { return _getPropDObject("work_transform").GetDouble("offset_v", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["offset_v"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["offset_v"] = value; }
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace IxmeNia.STC.Object3D
         public double VerticalOffset
         {
             get { return _getPropDObject("work_transform").GetDouble("offset_v", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["offset_v"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["offset_v"] = value; }
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace IxmeNia.STC.Object3D
             // Shares "offset_h_base" with HorizonOffsetSide but falls back to LEFT instead of NONE
             // and stores any side without folding it.
             get { return (Define.ObjectSide)_getPropDObject("work_transform").GetSByte("offset_h_base", (sbyte)Define.ObjectSide.LEFT); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["offset_h_base"] = (sbyte)value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["offset_h_base"] = (sbyte)value; }
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace IxmeNia.STC.Object3D
 
                 }
 
-                ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["offset_h_base"] = (sbyte)value;
+                m_tmpProps.GetOrCreate("work_transform")["offset_h_base"] = (sbyte)value;
 
             }
         }
@@ -219,7 +219,7 @@ namespace IxmeNia.STC.Object3D
 
                 }
 
-                ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["offset_v_base"] = (sbyte)value;
+                m_tmpProps.GetOrCreate("work_transform")["offset_v_base"] = (sbyte)value;
             }
         }
 
@@ -230,7 +230,7 @@ namespace IxmeNia.STC.Object3D
         {
             // Falls back to the XZ plane when no curve plane has been stored.
             get { return (Define.SpacePlane)_getPropDObject("work_transform").GetSByte("curve_plane", (sbyte)Define.SpacePlane.XZ); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["curve_plane"] = (sbyte)value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["curve_plane"] = (sbyte)value; }
         }
 
         /// <summary>
@@ -239,7 +239,7 @@ namespace IxmeNia.STC.Object3D
         public double CurveRadius
         {
             get { return _getPropDObject("work_transform").GetDouble("curve_r", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["curve_r"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["curve_r"] = value; }
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace IxmeNia.STC.Object3D
             get { return _getPropInt("curve_segs", 0); }
             // Stored at the top level of the properties, not inside "work_transform", unlike the
             // other curve settings.
-            set { ((Dictionary<string, Object>)m_tmpProps)["curve_segs"] = value; }
+            set { m_tmpProps["curve_segs"] = value; }
         }
 
 
@@ -260,7 +260,7 @@ namespace IxmeNia.STC.Object3D
         public double HeadDeform
         {
             get { return _getPropDObject("work_transform").GetDouble("deform_start", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["deform_start"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["deform_start"] = value; }
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace IxmeNia.STC.Object3D
         public double TailDeform
         {
             get { return _getPropDObject("work_transform").GetDouble("deform_end", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["deform_end"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["deform_end"] = value; }
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace IxmeNia.STC.Object3D
         {
             get { return _getPropVec2("deform_exc", Vec2.ZERO); }
             // Stored at the top level, unlike the head and tail deform lengths.
-            set { ((Dictionary<string, Object>)m_tmpProps)["deform_exc"] = value; }
+            set { m_tmpProps["deform_exc"] = value; }
         }
 
 

@@ -26,7 +26,7 @@ namespace IxmeNia.STC.Object3D
         public double CutX
         {
             get { return _getPropDouble("cut_x", 0, true); }
-            set { m_tmpProps["cut_x"] = (double)value; }
+            set { m_tmpProps["cut_x"] = value; }
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace IxmeNia.STC.Object3D
         public double CutY
         {
             get { return _getPropDouble("cut_y", 0, true); }
-            set { m_tmpProps["cut_y"] = (double)value; }
+            set { m_tmpProps["cut_y"] = value; }
         }
 
         /// <summary>

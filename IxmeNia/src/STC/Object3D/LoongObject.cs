@@ -201,7 +201,7 @@ namespace IxmeNia.STC.Object3D
                 if (m_cptsDirty)
                 {
                     // A missing "ctrl_point_ids" key yields an empty array rather than an error.
-                    long[] idArray = m_props != null && m_props.ContainsKey("ctrl_point_ids") ? (long[])m_props.GetLongArr("ctrl_point_ids") : new long[0];
+                    long[] idArray = m_props != null && m_props.ContainsKey("ctrl_point_ids") ? m_props.GetLongArr("ctrl_point_ids") : new long[0];
                     // The array is reused when the count is unchanged, so a caller holding an
                     // earlier result sees its entries replaced.
                     if (m_ctrlPoints.Length != idArray.Length)

@@ -49,7 +49,7 @@ namespace IxmeNia.STC.Object3D
         public string Name
         {
             get { return _getPropString("name", ""); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["name"] = value; }
+            set { m_tmpProps["name"] = value; }
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace IxmeNia.STC.Object3D
         public string ProfileName
         {
             get { return _getPropString("profile", ""); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["profile"] = value; }
+            set { m_tmpProps["profile"] = value; }
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace IxmeNia.STC.Object3D
             }
             // Only the profile name is stored; null stores an empty name. The cached Profile
             // object keeps its old value until the next sync.
-            set { ((Dictionary<string, Object>)m_tmpProps)["profile"] = (value != null) ? value.Name : ""; }
+            set { m_tmpProps["profile"] = (value != null) ? value.Name : ""; }
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace IxmeNia.STC.Object3D
         public string Material
         {
             get { return _getPropString("mtrl", ""); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["mtrl"] = value; }
+            set { m_tmpProps["mtrl"] = value; }
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace IxmeNia.STC.Object3D
         public string Finish
         {
             get { return _getPropString("finish", ""); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["finish"] = value; }
+            set { m_tmpProps["finish"] = value; }
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace IxmeNia.STC.Object3D
         public int Class
         {
             get { return _getPropInt("class", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["class"] = value; }
+            set { m_tmpProps["class"] = value; }
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace IxmeNia.STC.Object3D
         public bool NumberFixed
         {
             get { return _getPropBool("no_fix", false); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["no_fix"] = value; }
+            set { m_tmpProps["no_fix"] = value; }
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace IxmeNia.STC.Object3D
         public string NumberPrefix
         {
             get { return _getPropString("no_prefix", ""); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["no_prefix"] = value; }
+            set { m_tmpProps["no_prefix"] = value; }
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace IxmeNia.STC.Object3D
         public int NumberStart
         {
             get { return _getPropInt("no_start", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["no_start"] = value; }
+            set { m_tmpProps["no_start"] = value; }
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace IxmeNia.STC.Object3D
         public string NumberPostfix
         {
             get { return _getPropString("no_postfix", ""); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["no_postfix"] = value; }
+            set { m_tmpProps["no_postfix"] = value; }
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace IxmeNia.STC.Object3D
         {
             // Same key as NumberFixed, so the two properties always agree.
             get { return _getPropBool("no_fix", false); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["no_fix"] = value; }
+            set { m_tmpProps["no_fix"] = value; }
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace IxmeNia.STC.Object3D
         public bool PrebuiltNumberFixed
         {
             get { return _getPropBool("ass_no_fix", false); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["ass_no_fix"] = value; }
+            set { m_tmpProps["ass_no_fix"] = value; }
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace IxmeNia.STC.Object3D
         public string PrebuiltNumberPrefix
         {
             get { return _getPropString("ass_no_prefix", ""); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["ass_no_prefix"] = value; }
+            set { m_tmpProps["ass_no_prefix"] = value; }
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace IxmeNia.STC.Object3D
         public int PrebuiltNumberStart
         {
             get { return _getPropInt("ass_no_start", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["ass_no_start"] = value; }
+            set { m_tmpProps["ass_no_start"] = value; }
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace IxmeNia.STC.Object3D
         public string PrebuiltNumberPostfix
         {
             get { return _getPropString("ass_no_postfix", ""); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["ass_no_postfix"] = value; }
+            set { m_tmpProps["ass_no_postfix"] = value; }
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace IxmeNia.STC.Object3D
         {
             // Same key as PrebuiltNumberFixed.
             get { return _getPropBool("ass_no_fix", false); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["ass_no_fix"] = value; }
+            set { m_tmpProps["ass_no_fix"] = value; }
         }
 
         /// <summary>

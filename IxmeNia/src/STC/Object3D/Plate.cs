@@ -25,7 +25,7 @@ namespace IxmeNia.STC.Object3D
         public double Thickness
         {
             get { return _getPropDouble("thickness", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["thickness"] = value; }
+            set { m_tmpProps["thickness"] = value; }
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace IxmeNia.STC.Object3D
 
                 }
 
-                ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["offset_h_base"] = (sbyte)value;
+                m_tmpProps.GetOrCreate("work_transform")["offset_h_base"] = (sbyte)value;
 
             }
         }
@@ -67,7 +67,7 @@ namespace IxmeNia.STC.Object3D
         public double Offset
         {
             get { return _getPropDObject("work_transform").GetDouble("offset_h", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps.GetOrCreate("work_transform"))["offset_h"] = value; }
+            set { m_tmpProps.GetOrCreate("work_transform")["offset_h"] = value; }
         }
 
         /// <summary>

@@ -46,7 +46,7 @@ namespace IxmeNia.STC.Object3D
                     {
                         mainId = mainobj.ToLong();
                     }
-                    m_main = m_scene.GetObject((long)mainId) as TFObject;
+                    m_main = m_scene.GetObject(mainId) as TFObject;
                     m_mainDirty = false;
                 }
 
@@ -65,7 +65,7 @@ namespace IxmeNia.STC.Object3D
                 value.PreBuilt = this;
                 value.Flush();
 
-                ((Dictionary<string, Object>)m_tmpProps)["main_id"] = value.Id;
+                m_tmpProps["main_id"] = value.Id;
 
 
 
@@ -138,7 +138,7 @@ namespace IxmeNia.STC.Object3D
         public string NumberPrefix
         {
             get { return _getPropString("no_prefix", ""); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["no_prefix"] = value; }
+            set { m_tmpProps["no_prefix"] = value; }
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace IxmeNia.STC.Object3D
         public int NumberStart
         {
             get { return _getPropInt("no_start", 0); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["no_start"] = value; }
+            set { m_tmpProps["no_start"] = value; }
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace IxmeNia.STC.Object3D
         public string NumberPostfix
         {
             get { return _getPropString("no_postfix", ""); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["no_postfix"] = value; }
+            set { m_tmpProps["no_postfix"] = value; }
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace IxmeNia.STC.Object3D
         public bool IsManualNumber
         {
             get { return _getPropBool("no_fix", false); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["no_fix"] = value; }
+            set { m_tmpProps["no_fix"] = value; }
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace IxmeNia.STC.Object3D
         public bool NumberFixed
         {
             get { return _getPropBool("no_fix", false); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["no_fix"] = value; }
+            set { m_tmpProps["no_fix"] = value; }
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace IxmeNia.STC.Object3D
         public bool PrebuiltNumberFixed
         {
             get { return _getPropBool("ass_no_fix", false); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["ass_no_fix"] = value; }
+            set { m_tmpProps["ass_no_fix"] = value; }
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace IxmeNia.STC.Object3D
                     {
                         mainId = mainobj.ToLong();
                     }
-                    m_main = m_scene.GetObject((long)mainId) as TFObject;
+                    m_main = m_scene.GetObject(mainId) as TFObject;
                     m_mainDirty = false;
                 }
                 return m_main;
@@ -61,7 +61,7 @@ namespace IxmeNia.STC.Object3D
                     {
                         subId = subobj.ToLong();
                     }
-                    m_sub = m_scene.GetObject((long)subId) as TFObject;
+                    m_sub = m_scene.GetObject(subId) as TFObject;
                     m_subDirty = false;
                 }
                 return m_sub;
@@ -73,7 +73,7 @@ namespace IxmeNia.STC.Object3D
         {
             // Falls back to CUT when no connection type is stored.
             get { return (Define.DetailConnectType)_getPropSByte("add_type", (sbyte)Define.DetailConnectType.CUT); }
-            set { ((Dictionary<string, Object>)m_tmpProps)["add_type"] = (sbyte)value; }
+            set { m_tmpProps["add_type"] = (sbyte)value; }
         }
 
         protected override bool _sync()

@@ -125,7 +125,7 @@ namespace IxmeNia.UI.Component
                     case "comp_up_dir":
                         // The value goes through int before the enum cast, so a stored number maps
                         // straight onto the SpaceAxis value.
-                        this.cbo_compUpDir.SelectedKey = (Define.SpaceAxis)(int)Utils.ToInt(kv.Value);
+                        this.cbo_compUpDir.SelectedKey = (Define.SpaceAxis)Utils.ToInt(kv.Value);
                         break;
                     case "comp_rot_anglx":
                         this.tb_compRotAnglX.Value = Utils.ToDouble(kv.Value);

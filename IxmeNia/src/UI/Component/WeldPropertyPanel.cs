@@ -238,7 +238,7 @@ namespace IxmeNia.UI.Component
                     {
                         NativeValue = (Define.WeldType)((sbyte)(value - 1));
                     }
-                    props[name] = (object)NativeValue;
+                    props[name] = NativeValue;
                 }
             }
 
@@ -257,7 +257,7 @@ namespace IxmeNia.UI.Component
                     {
                         nativeValue = (Define.WeldContour)((sbyte)(value - 1));
                     }
-                    props[name] = (object)nativeValue;
+                    props[name] = nativeValue;
                 }
             }
 
@@ -275,7 +275,7 @@ namespace IxmeNia.UI.Component
                     {
                         nativeValue = (Define.WeldFinish)((sbyte)(value - 1));
                     }
-                    props[name] = (object)nativeValue;
+                    props[name] = nativeValue;
                 }
             }
 
@@ -301,7 +301,7 @@ namespace IxmeNia.UI.Component
                         nativeValue = Define.WeldEdgeAround.EDGE_AROUND_NOT_AROUND;
                         break;
                 }
-                props[edgeAroundName] = (object)nativeValue;
+                props[edgeAroundName] = nativeValue;
             }
 
             // 跳焊
@@ -326,7 +326,7 @@ namespace IxmeNia.UI.Component
                         nativeValue = false;
                         break;
                 }
-                props[stitchWeldName] = (object)nativeValue;
+                props[stitchWeldName] = nativeValue;
             }
 
             // 工厂/工地
@@ -351,7 +351,7 @@ namespace IxmeNia.UI.Component
                         nativeValue = Define.PartMadeType.SITE;
                         break;
                 }
-                props[madeTypeName] = (object)nativeValue;
+                props[madeTypeName] = nativeValue;
             }
 
             return props;

@@ -199,7 +199,7 @@ namespace IxmeNia.STC.Proxy.Object3D
             {
                 if(value)
                 {
-                    m_sectFlags |= (uint)(1 << 1);
+                    m_sectFlags |= 1 << 1;
                 }
                 else
                 {
@@ -214,7 +214,7 @@ namespace IxmeNia.STC.Proxy.Object3D
             {
                 if (value)
                 {
-                    m_sectFlags |= (uint)(1 << 2);
+                    m_sectFlags |= 1 << 2;
                 }
                 else
                 {
@@ -229,7 +229,7 @@ namespace IxmeNia.STC.Proxy.Object3D
             {
                 if (value)
                 {
-                    m_sectFlags |= (uint)(1 << 3);
+                    m_sectFlags |= 1 << 3;
                 }
                 else
                 {
@@ -244,7 +244,7 @@ namespace IxmeNia.STC.Proxy.Object3D
             {
                 if (value)
                 {
-                    m_sectFlags |= (uint)(1 << 7);
+                    m_sectFlags |= 1 << 7;
                 }
                 else
                 {
@@ -259,7 +259,7 @@ namespace IxmeNia.STC.Proxy.Object3D
             {
                 if (value)
                 {
-                    m_sectFlags |= (uint)(1 << 8);
+                    m_sectFlags |= 1 << 8;
                 }
                 else
                 {
@@ -274,7 +274,7 @@ namespace IxmeNia.STC.Proxy.Object3D
             {
                 if (value)
                 {
-                    m_sectFlags |= (uint)(1 << 16);
+                    m_sectFlags |= 1 << 16;
                 }
                 else
                 {
@@ -289,7 +289,7 @@ namespace IxmeNia.STC.Proxy.Object3D
             {
                 if (value)
                 {
-                    m_sectFlags |= (uint)(1 << 17);
+                    m_sectFlags |= 1 << 17;
                 }
                 else
                 {
@@ -304,7 +304,7 @@ namespace IxmeNia.STC.Proxy.Object3D
             {
                 if (value)
                 {
-                    m_sectFlags |= (uint)(1 << 18);
+                    m_sectFlags |= 1 << 18;
                 }
                 else
                 {
@@ -319,7 +319,7 @@ namespace IxmeNia.STC.Proxy.Object3D
             {
                 if (value)
                 {
-                    m_sectFlags |= (uint)(1 << 19);
+                    m_sectFlags |= 1 << 19;
                 }
                 else
                 {
@@ -334,7 +334,7 @@ namespace IxmeNia.STC.Proxy.Object3D
             {
                 if (value)
                 {
-                    m_sectFlags |= (uint)(1 << 20);
+                    m_sectFlags |= 1 << 20;
                 }
                 else
                 {
