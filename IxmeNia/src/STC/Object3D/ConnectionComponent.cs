@@ -207,7 +207,7 @@ namespace IxmeNia.STC.Object3D
             {
                 // The up axis sits inside the nested "work_transform" object; 6 is used when
                 // either level is missing.
-                return (Define.SpaceAxis)(_getPropDObject("work_transform", DObject.EMPTY, true).GetSByte("comp_up", (sbyte)6));
+                return (Define.SpaceAxis)(_getPropDObject("work_transform", DObject.EMPTY, true).GetSByte("comp_up", (sbyte)Define.SpaceAxis.AUTO));
             }
             set
             {

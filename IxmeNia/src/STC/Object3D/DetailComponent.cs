@@ -167,8 +167,8 @@ namespace IxmeNia.STC.Object3D
         {
             get
             {
-                // 6 is the default axis when "work_transform" or "comp_up" is absent.
-                return (Define.SpaceAxis)(_getPropDObject("work_transform", DObject.EMPTY, true).GetSByte("comp_up", (sbyte)6));
+                // AUTO is the default axis when "work_transform" or "comp_up" is absent.
+                return (Define.SpaceAxis)(_getPropDObject("work_transform", DObject.EMPTY, true).GetSByte("comp_up", (sbyte)Define.SpaceAxis.AUTO));
             }
             set
             {
