@@ -176,7 +176,7 @@ namespace IxmeNia.STC.Object3D
             // through this path still carries a usage key.
             if (string.IsNullOrEmpty(usage))
             {
-                // BUG#19342【构件】构件脚本接口调用CreateXXX报错，改为强制使用GetOrCreateXXX，如果没有设置usage，就用当前脚本方法名作为usage生成
+                // 【构件】构件脚本接口调用CreateXXX报错，改为强制使用GetOrCreateXXX，如果没有设置usage，就用当前脚本方法名作为usage生成
                 usage = Native.genCompDefTempChildUsage(this.m_id, "GetOrCreateObject$" + type.ToString());
             }
             // The id found for this usage from the previous rebuild lets the scene return that
@@ -222,7 +222,7 @@ namespace IxmeNia.STC.Object3D
         {
             if (string.IsNullOrEmpty(usage))
             {
-                // BUG#19342【构件】构件脚本接口调用CreateXXX报错，改为强制使用GetOrCreateXXX，如果没有设置usage，就用当前脚本方法名作为usage生成
+                // 【构件】构件脚本接口调用CreateXXX报错，改为强制使用GetOrCreateXXX，如果没有设置usage，就用当前脚本方法名作为usage生成
                 usage = Native.genCompDefTempChildUsage(this.m_id, "GetOrCreateObject$" + type.ToString());
             }
             // The id is looked up by usage before creating, so a rebuild reuses the earlier
@@ -380,7 +380,7 @@ namespace IxmeNia.STC.Object3D
         [Obsolete("此方法已弃用，请使用GetOrCreateSteelPlate代替", false)]
         public SteelPlate CreateSteelPlate(Vec3[] ctrlPoints, double thickness, Define.ObjectSide side, bool bRuntime) 
         {
-            // BUG#19187 【Reference】SteelPlate 创建出错，当板厚度为0时返回null【请注意】使用板件此方法后与发起人确认返回值情况
+            // 【Reference】SteelPlate 创建出错，当板厚度为0时返回null【请注意】使用板件此方法后与发起人确认返回值情况
             if (thickness == 0)
                 return null;
             var sb = m_scene.CreateSteelPlate(ctrlPoints, thickness, side);
@@ -401,7 +401,7 @@ namespace IxmeNia.STC.Object3D
         /// <returns></returns>
         public SteelPlate GetOrCreateSteelPlate(string usage, Vec3[] ctrlPoints, double thickness, Define.ObjectSide side)
         {
-            // BUG#19187 【Reference】SteelPlate 创建出错，当板厚度为0时返回null【请注意】使用板件此方法后与发起人确认返回值情况
+            // 【Reference】SteelPlate 创建出错，当板厚度为0时返回null【请注意】使用板件此方法后与发起人确认返回值情况
             if (thickness == 0)
                 return null;
             if (string.IsNullOrEmpty(usage))
@@ -473,7 +473,7 @@ namespace IxmeNia.STC.Object3D
 		/// <param name="thickness">钢板厚度，为保证厚度准确性，此参数建议赋值绝对值，在方法内部会根据side自动赋正负值</param>
 		/// <param name="sidePlanes">构成钢板的平面边界，至少有一段边界平面与指定平面zCtrlPlane相交</param>
 		/// <returns>创建成功时返回生成的钢板构件PartBase，失败时返回null</returns>
-		//BUG#17719【工具挖掘】告警提示当平面和平面集合不相交时请将平面修改一下
+		// 【工具挖掘】告警提示当平面和平面集合不相交时请将平面修改一下
         public SteelPlate CreateSteelPlate(Plane zCtrlPlane, double thickness, Plane[] sidePlanes, bool bRuntime)
         {
             if (zCtrlPlane == null)
@@ -501,7 +501,7 @@ namespace IxmeNia.STC.Object3D
             // returned.
             if (ctrlPointsW.Count < 3)
                 return null;
-            //BUG#17717【工具挖掘】创建的钢板没有长度
+            // 【工具挖掘】创建的钢板没有长度
             var nml = GeoUtils.EvalNormalByPoints(ctrlPointsW.ToArray(), 0.001);//使用共线容差
             if (nml == Vec3.MAX)
                 return null;
@@ -545,7 +545,7 @@ namespace IxmeNia.STC.Object3D
             }
             if (ctrlPointsW.Count < 3)
                 return null;
-            //BUG#17717【工具挖掘】创建的钢板没有长度
+            // 【工具挖掘】创建的钢板没有长度
             var nml = GeoUtils.EvalNormalByPoints(ctrlPointsW.ToArray(), 0.001);//使用共线容差
             if (nml == Vec3.MAX)
                 return null;
@@ -773,7 +773,7 @@ namespace IxmeNia.STC.Object3D
 		/// <returns>创建成功时返回生成的钢板切割器PartBase，失败时返回null</returns>
 		public PartBase CreatePlateCutter(PartBase cuttee, Vec3[] ctrlPoints, double thickness, Define.ObjectSide side, bool bRuntime)
         {
-			// BUG#19187 【Reference】SteelPlate 创建出错，当板厚度为0时返回null【请注意】使用板件此方法后与发起人确认返回值情况
+			// 【Reference】SteelPlate 创建出错，当板厚度为0时返回null【请注意】使用板件此方法后与发起人确认返回值情况
 			if (thickness == 0)
 				return null;
             var pl = m_scene.CreatePlateCutter(cuttee, ctrlPoints, thickness, side);
@@ -790,7 +790,7 @@ namespace IxmeNia.STC.Object3D
 		/// <returns>创建成功时返回生成的钢板切割器PartBase，失败时返回null</returns>
 		public PartBase GetOrCreatePlateCutter(string usage, PartBase cuttee, Vec3[] ctrlPoints, double thickness, Define.ObjectSide side)
         {
-            // BUG#19187 【Reference】SteelPlate 创建出错，当板厚度为0时返回null【请注意】使用板件此方法后与发起人确认返回值情况
+            // 【Reference】SteelPlate 创建出错，当板厚度为0时返回null【请注意】使用板件此方法后与发起人确认返回值情况
             if (thickness == 0)
                 return null;
             if (string.IsNullOrEmpty(usage))
