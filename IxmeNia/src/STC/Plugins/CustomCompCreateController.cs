@@ -85,11 +85,9 @@ namespace IxmeNia.STC.Plugins
                 Native.refreshCompNow(comp.Id);
                 Native.reassembleScene(comp.Scene.Id);
                 
-                long tSceneID = comp.Scene.Id;
-                Define.Message tMessage = Define.Message.COMP_CREATED;
                 DObject tParams = new DObject();
                 tParams.Add("obj_ids",new long[] { objID });
-                Native.invokeSceneListeners(tSceneID, tMessage, tParams);
+                Native.invokeSceneListeners(comp.Scene.Id, Define.Message.COMP_CREATED, tParams);
 
                 Native.tempShowInDepthVisViews(objID, true, Native.focusedViewId());
             }
