@@ -40,9 +40,9 @@ namespace ChangeProfileInnerPlate
         void HandlerShearStud()
         {
             double angle = m_paramsHandler.GetDoubleValue(ParamNames.SLOT_HOLE_SHEAR_STUD_ANGLE);
-            // An angle outside 0 to 90 degrees, with a 1E-6 tolerance, skips every stud group, up
-            // and down alike.
-            if (angle < -1E-6 || angle - 90 > 1E-6)
+            // An angle outside 0 to under 90 degrees, with a 1E-6 tolerance, skips every stud
+            // group, up and down alike: tan(90°) gives no X gap.
+            if (angle < -1E-6 || angle - 90 > -1E-6)
             {
                 return;
             }

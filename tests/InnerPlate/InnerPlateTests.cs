@@ -186,6 +186,13 @@ namespace IxmeNia.Tests.InnerPlate
         }
 
         [Fact]
+        public void SlotStudAngleOf90_PlacesNoStuds()
+        {
+            // tan 90° has no finite value to stride by when the X gap is left unset.
+            Assert.Null(Child<BoltGroup>(Place(Box, new DObject { { ParamNames.UP_SHEAR_STUD_ENABLED, 1 }, { ParamNames.SLOT_HOLE_SHEAR_STUD_ANGLE, 90.0 } }), "up_shear_stud"));
+        }
+
+        [Fact]
         public void TagPointRemoved_BuildsNothing()
         {
             // ComponentInstanceContext expects null, not a throw, for a component without points.
