@@ -14,6 +14,7 @@ namespace IxmeNia.Tests.Geometry {
             strip.AddPoint(new Vec2(0, 0));
             strip.AddPoint(new Vec2(2, 0));
             strip.AddPoint(new Vec2(2, 2));
+            strip.FillType = Shape2D.ShapeFillType.EFILL_TILE_SOLID;
             var lines = new Lines2D();
             lines.AddLine(new Vec2(0, 0), new Vec2(2, 0));
             lines.AddLine(new Vec2(0, 2), new Vec2(2, 2));
@@ -95,9 +96,13 @@ namespace IxmeNia.Tests.Geometry {
         public void Clone(Case t) {
             var s = t.S;
             s.Color = 0xFF00FF00;
+            s.LineType = 2;
             var c = s.Clone();
             Assert.IsType(s.GetType(), c);
             Assert.Equal(s.Color, c.Color);
+            Assert.Equal(2, c.LineType);
+            var fill = s.GetType().GetProperty("FillType");
+            if (fill != null) Assert.Equal(fill.GetValue(s), fill.GetValue(c));
             Assert.Equal(t.Dist, c.DistanceTo(t.Probe), 9);
             c.Translate(10, 10);
             AssertBox(t.Box, s.BoundBox);

@@ -129,6 +129,7 @@ namespace IxmeNia.Geometry
             return new Arc2D()
             {
                 Color = this.Color,
+                LineType = this.LineType,
                 LineWidth = this.LineWidth,
                 Origin = this.Origin,
                 Radius = this.Radius,

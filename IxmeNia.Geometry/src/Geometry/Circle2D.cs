@@ -140,6 +140,7 @@ namespace IxmeNia.Geometry
             var ret = new Circle2D()
             {
                 Color = this.Color,
+                LineType = this.LineType,
                 LineWidth = this.LineWidth,
                 Origin = this.Origin,
                 Radius = this.Radius

@@ -114,6 +114,7 @@ namespace IxmeNia.Geometry
             return new Line2D()
             {
                 Color = this.Color,
+                LineType = this.LineType,
                 LineWidth = this.LineWidth,
                 V0 = this.V0,
                 V1 = this.V1

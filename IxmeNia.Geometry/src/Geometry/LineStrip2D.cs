@@ -127,7 +127,9 @@ namespace IxmeNia.Geometry
             return new LineStrip2D()
             {
                 Color = this.Color,
+                LineType = this.LineType,
                 LineWidth = this.LineWidth,
+                FillType = this.FillType,
                 Points = this.Points
             };
         }

@@ -129,6 +129,7 @@ namespace IxmeNia.Geometry
             return new Lines2D()
             {
                 Color = this.Color,
+                LineType = this.LineType,
                 LineWidth = this.LineWidth,
                 Points = this.Points
             };

@@ -152,6 +152,7 @@ namespace IxmeNia.Geometry
             return new Triangles2D()
             {
                 Color = this.Color,
+                LineType = this.LineType,
                 FillType = FillType,
                 Points = this.Points
             };
