@@ -11,13 +11,13 @@ namespace IxmeNia.Tests.Notches
     public class BeamCutTests
     {
         // The secondary's end (y 3.25) is cut into its web (gap web) and flanges; no bars unless asked.
-        static SteelBeam Cut(ParamData p)
+        static SteelBeam Cut(ParamData p, string subProfile = "H200*100*5.5*8")
         {
             p.m_weldBackingBar.Thickness = 6;
             p.m_weldBackingBar.Width = 30;
             p.m_weldBackingBar.Material = "Q355B";
             if (p.m_selectTopWeldBackingBarPos == 0) p.m_selectTopWeldBackingBarPos = p.m_selectBtmWeldBackingBarPos = 1;
-            return Run((c, m, s) => Assert.True(new BeamCutCreator(m, s, c, p).Execute()));
+            return Run((c, m, s) => Assert.True(new BeamCutCreator(m, s, c, p).Execute()), 50, subProfile);
         }
 
         // Flange gaps 5 (y 3.25..8.25) in the top flange (z 142..150) and the bottom (-50..-42), the
@@ -30,6 +30,9 @@ namespace IxmeNia.Tests.Notches
             Assert.Equal("t204 1602,3.25,142 1602,3.25,150 1602,8.25,142 1602,8.25,150 | t204 1602,3.25,-42 1602,3.25,-50 1602,8.25,-42 1602,8.25,-50"
                 + " | t204 1602,13.25,-42 1602,13.25,142 1602,3.25,-42 1602,3.25,142", Outlines(sub));
             Assert.All(Cutters(sub), c => Assert.Equal("1398..1602", Num(c.GetBoundPlane(Define.ObjectSide.BOTTOM).Origin.X) + ".." + Num(c.GetBoundPlane(Define.ObjectSide.TOP).Origin.X)));
+            // A box is no I-profile; its largest size 200 sets the reach all the same.
+            Assert.All(Cutters(Cut(new ParamData { m_gapWeb = 10, m_gapTopFlange = 5, m_gapBtmFlange = 5 }, "B200*100*6*8")),
+                c => Assert.Equal("1398..1602", Num(c.GetBoundPlane(Define.ObjectSide.BOTTOM).Origin.X) + ".." + Num(c.GetBoundPlane(Define.ObjectSide.TOP).Origin.X)));
         }
 
         // Top access hole 40 high under the flange's inside face (z 102..142), 35 long past the web

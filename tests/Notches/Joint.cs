@@ -33,11 +33,11 @@ namespace IxmeNia.Tests.Notches
 
         public static Vec3 P(double x, double y, double z) { return new Vec3(x, y, z); }
 
-        public static SteelBeam Run(Action<ComponentBase, Beam, Beam> job, double z = 50)
+        public static SteelBeam Run(Action<ComponentBase, Beam, Beam> job, double z = 50, string subProfile = "H200*100*5.5*8")
         {
             var s = SDK.Model.Open();
             var m = s.CreateSteelBeam("H300*150*6.5*9", P(0, 0, 0), P(3000, 0, 0));
-            var b = s.CreateSteelBeam("H200*100*5.5*8", P(1500, 3.25, z), P(1500, 2000, z));
+            var b = s.CreateSteelBeam(subProfile, P(1500, 3.25, z), P(1500, 2000, z));
             JointPlugin.Job = job;
             Comp = s.GetOrCreateConnectionComponent(-1, JointPlugin.It.Guid, m.Id, new[] { b.Id }, null);
             return b;

@@ -218,6 +218,7 @@ namespace IxmeNia.STC.Plugins.BeamCut
             {
                 m_subPart.TopWidthB = m_subPart.TopFrontPl.Dist(m_subPart.TopBackPl.Origin);
                 m_subPart.BtmWidthB = m_subPart.BtmFrontPl.Dist(m_subPart.BtmBackPl.Origin);
+                SubMaxWH = Math.Max(Sub.Profile.ShapeHeight, Sub.Profile.ShapeWidth);
             }
         }
         private void AdaptiveTopBtmInput()
