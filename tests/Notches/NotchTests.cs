@@ -1,5 +1,6 @@
 using IxmeNia.Geometry;
 using IxmeNia.STC;
+using IxmeNia.STC.Object3D;
 using IxmeNia.STC.Plugins;
 using Xunit;
 using static IxmeNia.Tests.Notches.Joint;
@@ -54,6 +55,16 @@ namespace IxmeNia.Tests.Notches
             var sub = Run((c, m, s) => new ManualNotchCreator(st, c).CreateNotches(m, s, Web(m)));
             Assert.Equal(outline, Outlines(sub));
             Assert.Equal(cut, CornerCuts(Cutters(sub)[0]));
+        }
+
+        // Without a component there is no frame to tell near from far: nothing is cut, and nothing throws.
+        [Fact]
+        public void ManualNotch_WithoutAComponentCutsNothing()
+        {
+            var sub = Run((c, m, s) => { });
+            var main = (Beam)Comp.Main;
+            new ManualNotchCreator(new ManualNotchSettings { TopNotchShape = ManualNotch.Shape.FULL, TopNotchSize = new Vec2(40, 20) }, null).CreateNotches(main, sub, Web(main));
+            Assert.Empty(Cutters(sub));
         }
     }
 }

@@ -259,7 +259,7 @@ namespace IxmeNia.STC.Plugins
 
             NotchData topNotchData = new NotchData();
             topNotchData.FlangePlane = subPlanes.TopBound.Clone();
-            if (subPlanes.TopBound.Normal.Dot(BelongingComponent.WorldMatrix.Z) < 0)
+            if (BelongingComponent != null && subPlanes.TopBound.Normal.Dot(BelongingComponent.WorldMatrix.Z) < 0)
                 topNotchData.FlangePlane = subPlanes.BottomBound.Clone();
 
             // The notch size is read as X for the length along the beam from the end and Y for the
@@ -298,7 +298,7 @@ namespace IxmeNia.STC.Plugins
 
             NotchData bottomNotchData = new NotchData();
             bottomNotchData.FlangePlane = subPlanes.BottomBound.Clone();
-            if (subPlanes.BottomBound.Normal.Dot(BelongingComponent.WorldMatrix.Z) > 0)
+            if (BelongingComponent != null && subPlanes.BottomBound.Normal.Dot(BelongingComponent.WorldMatrix.Z) > 0)
                 bottomNotchData.FlangePlane = subPlanes.TopBound.Clone();
 
             bottomNotchData.FlangeGap = NotchSettings.BottomNotchSize.Y;
