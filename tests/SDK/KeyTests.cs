@@ -45,8 +45,11 @@ namespace IxmeNia.Tests.SDK
             DetailComponent a = s.GetOrCreateDetailComponent(-1, guid, beam.Id, null), b = s.GetOrCreateDetailComponent(-1, guid, beam.Id, null);
             a.DetailType = Define.CompDetailType.END;
             a.PositionSide = Define.CompDetailPos.RESERVED;
+            a.OffsetX = 12;
+            a.OffsetY = -7;
             b.CommonProps = a.CommonProps;
             b.Flush();
+            Assert.Equal(new[] { 12.0, -7 }, new[] { b.OffsetX, b.OffsetY });
             Assert.Equal(Define.CompDetailType.END, b.DetailType);
             Assert.Equal(Define.CompDetailPos.RESERVED, b.PositionSide);
         }
