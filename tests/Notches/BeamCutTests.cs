@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using IxmeNia.STC;
 using IxmeNia.STC.Object3D;
@@ -11,7 +12,7 @@ namespace IxmeNia.Tests.Notches
     public class BeamCutTests
     {
         // The secondary's end (y 3.25) is cut into its web (gap web) and flanges; no bars unless asked.
-        static SteelBeam Cut(ParamData p, string subProfile = "H200*100*5.5*8")
+        static SteelBeam Cut(ParamData p, string subProfile = Secondary)
         {
             p.m_weldBackingBar.Thickness = 6;
             p.m_weldBackingBar.Width = 30;
@@ -29,10 +30,10 @@ namespace IxmeNia.Tests.Notches
             var sub = Cut(new ParamData { m_gapWeb = 10, m_gapTopFlange = 5, m_gapBtmFlange = 5 });
             Assert.Equal("t204 1602,3.25,142 1602,3.25,150 1602,8.25,142 1602,8.25,150 | t204 1602,3.25,-42 1602,3.25,-50 1602,8.25,-42 1602,8.25,-50"
                 + " | t204 1602,13.25,-42 1602,13.25,142 1602,3.25,-42 1602,3.25,142", Outlines(sub));
-            Assert.All(Cutters(sub), c => Assert.Equal("1398..1602", Num(c.GetBoundPlane(Define.ObjectSide.BOTTOM).Origin.X) + ".." + Num(c.GetBoundPlane(Define.ObjectSide.TOP).Origin.X)));
+            Action<Plate> reach = c => Assert.Equal("1398..1602", Num(c.GetBoundPlane(Define.ObjectSide.BOTTOM).Origin.X) + ".." + Num(c.GetBoundPlane(Define.ObjectSide.TOP).Origin.X));
+            Assert.All(Cutters(sub), reach);
             // A box is no I-profile; its largest size 200 sets the reach all the same.
-            Assert.All(Cutters(Cut(new ParamData { m_gapWeb = 10, m_gapTopFlange = 5, m_gapBtmFlange = 5 }, "B200*100*6*8")),
-                c => Assert.Equal("1398..1602", Num(c.GetBoundPlane(Define.ObjectSide.BOTTOM).Origin.X) + ".." + Num(c.GetBoundPlane(Define.ObjectSide.TOP).Origin.X)));
+            Assert.All(Cutters(Cut(new ParamData { m_gapWeb = 10, m_gapTopFlange = 5, m_gapBtmFlange = 5 }, "B200*100*6*8")), reach);
         }
 
         // Top access hole 40 high under the flange's inside face (z 102..142), 35 long past the web

@@ -30,10 +30,11 @@ namespace IxmeNia.Tests.Notches
     static class Joint
     {
         public static ConnectionComponent Comp;
+        public const string Secondary = "H200*100*5.5*8";
 
         public static Vec3 P(double x, double y, double z) { return new Vec3(x, y, z); }
 
-        public static SteelBeam Run(Action<ComponentBase, Beam, Beam> job, double z = 50, string subProfile = "H200*100*5.5*8")
+        public static SteelBeam Run(Action<ComponentBase, Beam, Beam> job, double z = 50, string subProfile = Secondary)
         {
             var s = SDK.Model.Open();
             var m = s.CreateSteelBeam("H300*150*6.5*9", P(0, 0, 0), P(3000, 0, 0));

@@ -212,14 +212,13 @@ namespace IxmeNia.STC.Plugins.BeamCut
             {
                 m_subPart.TopWidthB = isl.Width;
                 m_subPart.BtmWidthB = isl.Width;
-                SubMaxWH = Math.Max(Sub.Profile.ShapeHeight, Sub.Profile.ShapeWidth);
             }
             else
             {
                 m_subPart.TopWidthB = m_subPart.TopFrontPl.Dist(m_subPart.TopBackPl.Origin);
                 m_subPart.BtmWidthB = m_subPart.BtmFrontPl.Dist(m_subPart.BtmBackPl.Origin);
-                SubMaxWH = Math.Max(Sub.Profile.ShapeHeight, Sub.Profile.ShapeWidth);
             }
+            SubMaxWH = Math.Max(Sub.Profile.ShapeHeight, Sub.Profile.ShapeWidth);
         }
         private void AdaptiveTopBtmInput()
         {
